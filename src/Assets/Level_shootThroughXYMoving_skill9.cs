@@ -1,0 +1,62 @@
+public class Level_shootThroughXYMoving_skill9 : Level
+{
+	float maxSpeedPerDim = 0.0016f;
+
+
+	public Level_shootThroughXYMoving_skill9() : base()
+	{
+	}
+
+
+	public override void Init(int given_indexOfLevelpackThisLevelIsIn, int given_indexOfLevelInsideLevelpack)
+	{
+		horizXPixelsTillFinishingLine = 11000;
+
+		base.Init(given_indexOfLevelpackThisLevelIsIn, given_indexOfLevelInsideLevelpack);
+	}
+
+
+	public override void SetSpawnFormationToLevelStart()
+	{
+		base.SetSpawnFormationToLevelStart();
+		
+		
+		thisLevels_horizXPixelSteps_perFupdate = 8;
+
+		main_script.stage.glassBall_formationSpawnerNo1.SetSpawnFormationTo_noGravity_noInitialVelocity_fixedSpawnRateGiven_fixedSpawnXYPosGiven(300, 300, 0.55f, 0.4f);
+		main_script.stage.glassBall_formationSpawnerNo2.SetSpawnFormationTo_noGravity_constantDetRandomYandXVelocity_spawnedAtRightWallAtDetRandomHeight_detRandomSpawnRate(-maxSpeedPerDim, maxSpeedPerDim, -maxSpeedPerDim, maxSpeedPerDim, 4321, 24, 4, 5432, 6543, 7654);
+		main_script.stage.glassBall_formationSpawnerNo3.SetSpawnFormationTo_noGravity_constantDetRandomYandXVelocity_spawnedAtRightWallAtDetRandomHeight_detRandomSpawnRate(-maxSpeedPerDim, maxSpeedPerDim, -maxSpeedPerDim, maxSpeedPerDim, 1357, 24, 4, 2468, 3579, 4680);
+
+		main_script.stage.whiteBall_formationSpawnerNo1.SetSpawnFormationTo_noGravity_constantDetRandomYandXVelocity_spawnedAtRightWallAtDetRandomHeight_detRandomSpawnRate(-maxSpeedPerDim, maxSpeedPerDim, -maxSpeedPerDim, maxSpeedPerDim, 5323, 70, 4, 1234, 7654, 8221);
+		main_script.stage.whiteBall_formationSpawnerNo2.SetSpawnFormationTo_noGravity_constantDetRandomYandXVelocity_spawnedAtRightWallAtDetRandomHeight_detRandomSpawnRate(-maxSpeedPerDim, maxSpeedPerDim, -maxSpeedPerDim, maxSpeedPerDim, 6542, 70, 4, 4222, 6522, 9455);
+		main_script.stage.whiteBall_formationSpawnerNo3.SetSpawnFormationTo_noGravity_constantDetRandomYandXVelocity_spawnedAtRightWallAtDetRandomHeight_detRandomSpawnRate(-maxSpeedPerDim, maxSpeedPerDim, -maxSpeedPerDim, maxSpeedPerDim, 7655, 70, 4, 5465, 2666, 7899);
+		main_script.stage.whiteBall_formationSpawnerNo4.SetSpawnFormationTo_noGravity_constantDetRandomYandXVelocity_spawnedAtRightWallAtDetRandomHeight_detRandomSpawnRate(-maxSpeedPerDim, maxSpeedPerDim, -maxSpeedPerDim, maxSpeedPerDim, 453, 90, 4, 7833, 2488, 8533);
+		main_script.stage.currentNumberOfBirdsToSpawnFromOneCage = 2;
+	}
+
+
+	public override void FupdateSpawnFormationDuringLevel(int passedHorizPixelsSinceLevelstart)
+	{
+		if(passedHorizPixelsSinceLevelstart == 2)
+		{
+			main_script.stage.glassBall_formationSpawnerNo1.SetSpawnFormationTo_noGravity_noInitialVelocity_spawnedAtRightWallAtDetRandomHeight_detRandomSpawnRate(-main_script.standardRadiusOfBalls, main_script.yPos_centerOfBirdWhoIsJustAboveUpperScreenEdge, 344, 10, 4, 8851);
+		}
+		if(passedHorizPixelsSinceLevelstart == 100)
+		{
+			main_script.stage.currentNumberOfBirdsToSpawnFromOneCage = 1;
+		}
+		if(passedHorizPixelsSinceLevelstart == 6500)
+		{
+			main_script.stage.whiteBall_formationSpawnerNo4.SetSpawnFormationTo_doNothing();
+		}
+		if(passedHorizPixelsSinceLevelstart == 9300)
+		{
+			main_script.stage.glassBall_formationSpawnerNo1.SetSpawnFormationTo_doNothing();
+			main_script.stage.glassBall_formationSpawnerNo2.SetSpawnFormationTo_doNothing();
+			main_script.stage.glassBall_formationSpawnerNo3.SetSpawnFormationTo_doNothing();
+			main_script.stage.whiteBall_formationSpawnerNo1.SetSpawnFormationTo_doNothing();
+			main_script.stage.whiteBall_formationSpawnerNo2.SetSpawnFormationTo_doNothing();
+			main_script.stage.whiteBall_formationSpawnerNo3.SetSpawnFormationTo_doNothing();
+		}
+	}
+}

@@ -1,0 +1,76 @@
+using UnityEngine;
+
+public class Level_shootThroughStaticWall_skill7:Level {
+
+    public Level_shootThroughStaticWall_skill7 (){ //constructor
+    }
+    
+
+    public override void Init (int given_indexOfLevelpackThisLevelIsIn,int given_indexOfLevelInsideLevelpack){
+        
+        horizXPixelsTillFinishingLine=6100;
+        
+        base.Init(given_indexOfLevelpackThisLevelIsIn,given_indexOfLevelInsideLevelpack);
+    }
+
+
+    public override void SetSpawnFormationToLevelStart(){
+        base.SetSpawnFormationToLevelStart();
+        
+        thisLevels_horizXPixelSteps_perFupdate=8;
+        
+        main_script.stage.AdjustShootFrequency(54);
+        main_script.numberOfVertPixelsWhereItsAllowedToFlyAboveScreen_AsFloat=10f;
+        
+        
+        main_script.stage.glassBall_formationSpawnerNo1.SetSpawnFormationTo_noGravity_noInitialVelocity_fixedSpawnRateGiven_fixedSpawnXYPosGiven(300,300,0.55f,0.4f);
+        
+        //test for glass, one-sided triangle deformation:
+        main_script.stage.glassBall_formationSpawnerNo2.SetSpawnFormationTo_staticWall_fixedXDistance(850,640,0.08f,2,0.14f,0,false);
+        main_script.stage.glassBall_formationSpawnerNo3.SetSpawnFormationTo_staticWall_fixedXDistance(850,640,0.5f,1,0.14f,0,false);
+        
+        //test for white, two-sided triangle deformation:
+        main_script.stage.whiteBall_formationSpawnerNo1.SetSpawnFormationTo_staticWall_fixedXDistance(850,500,0.08f,4,0.14f,0,false);
+        
+        main_script.stage.currentNumberOfBirdsToSpawnFromOneCage=3;
+        
+    } //end func
+    
+
+    
+    public override void FupdateSpawnFormationDuringLevel(int passedHorizPixelsSinceLevelstart){
+        
+        if (passedHorizPixelsSinceLevelstart==2){
+            main_script.stage.glassBall_formationSpawnerNo1.SetSpawnFormationTo_doNothing();
+        }
+
+        if (passedHorizPixelsSinceLevelstart==300){
+            main_script.stage.glassBall_formationSpawnerNo2.SetSpawnFormationTo_staticWall_fixedXDistance(850,90,0.36f,2,0.14f,0,false);
+            main_script.stage.glassBall_formationSpawnerNo3.SetSpawnFormationTo_doNothing();
+        }
+        
+        if (passedHorizPixelsSinceLevelstart==1150){
+            main_script.stage.glassBall_formationSpawnerNo2.SetSpawnFormationTo_staticWall_fixedXDistance(850,90,0.08f,3,0.14f,0,false);
+        }
+        
+        if (passedHorizPixelsSinceLevelstart==2000){
+            main_script.stage.glassBall_formationSpawnerNo2.SetSpawnFormationTo_staticWall_fixedXDistance(850,90,0.08f,2,0.14f,0,false);
+            main_script.stage.glassBall_formationSpawnerNo3.SetSpawnFormationTo_staticWall_fixedXDistance(850,90,0.5f,1,0.14f,0,false);
+        }
+        
+        if (passedHorizPixelsSinceLevelstart==2900){
+            main_script.stage.glassBall_formationSpawnerNo2.SetSpawnFormationTo_staticWall_fixedXDistance(850,90,0.22f,3,0.14f,0,false);
+            main_script.stage.glassBall_formationSpawnerNo3.SetSpawnFormationTo_doNothing();
+        }
+        
+        if (passedHorizPixelsSinceLevelstart==100){
+            main_script.stage.currentNumberOfBirdsToSpawnFromOneCage=2;
+        }
+
+        if (passedHorizPixelsSinceLevelstart==4000){
+            main_script.stage.whiteBall_formationSpawnerNo1.SetSpawnFormationTo_doNothing();
+            main_script.stage.glassBall_formationSpawnerNo2.SetSpawnFormationTo_doNothing();
+            main_script.stage.glassBall_formationSpawnerNo3.SetSpawnFormationTo_doNothing();
+        }
+    }//end func
+}//end class

@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class BirdSkinTexes_assigner : MonoBehaviour {
+
+    public Texture []birdSkin_texes = new Texture [BirdSkins.numberOfBirdSkins];
+}

@@ -1,0 +1,59 @@
+using UnityEngine;
+
+public class Level_shootThroughStatic_skill6 : Level {
+
+	public Level_shootThroughStatic_skill6(){
+		
+	}
+
+	/* 
+	 * RANDOM content start
+	 */
+	public override void Init(int given_indexOfLevelpackThisLevelIsIn, int given_indexOfLevelInsideLevelpack){
+		horizXPixelsTillFinishingLine=11000;
+		base.Init(given_indexOfLevelpackThisLevelIsIn, given_indexOfLevelInsideLevelpack);
+	}
+	public override void SetSpawnFormationToLevelStart(){
+		base.SetSpawnFormationToLevelStart();
+		thisLevels_horizXPixelSteps_perFupdate = 8;
+		
+		main_script.stage.AdjustShootFrequency (54);
+		
+		main_script.stage.glassBall_formationSpawnerNo1.SetSpawnFormationTo_noGravity_noInitialVelocity_fixedSpawnRateGiven_fixedSpawnXYPosGiven (300, 300, 0.55f, 0.4f); //slow formation
+		main_script.stage.glassBall_formationSpawnerNo2.SetSpawnFormationTo_noGravity_noInitialVelocity_spawnedAtRightWallAtDetRandomHeight_detRandomSpawnRate (-main_script.standardRadiusOfBalls, main_script.yPos_centerOfBirdWhoIsJustAboveUpperScreenEdge, 3489, 10, 4 ,1678);
+		main_script.stage.glassBall_formationSpawnerNo3.SetSpawnFormationTo_noGravity_noInitialVelocity_spawnedAtRightWallAtDetRandomHeight_detRandomSpawnRate (-main_script.standardRadiusOfBalls, main_script.yPos_centerOfBirdWhoIsJustAboveUpperScreenEdge, 5790, 10, 4 ,4622);
+		
+		
+		main_script.stage.whiteBall_formationSpawnerNo1.SetSpawnFormationTo_noGravity_noInitialVelocity_spawnedAtRightWallAtDetRandomHeight_detRandomSpawnRate (-main_script.standardRadiusOfBalls, main_script.yPos_centerOfBirdWhoIsJustAboveUpperScreenEdge, 643 , 16, 4 ,6211);
+		main_script.stage.whiteBall_formationSpawnerNo2.SetSpawnFormationTo_noGravity_noInitialVelocity_spawnedAtRightWallAtDetRandomHeight_detRandomSpawnRate (-main_script.standardRadiusOfBalls, main_script.yPos_centerOfBirdWhoIsJustAboveUpperScreenEdge, 1123 , 16, 4 ,346);
+		main_script.stage.whiteBall_formationSpawnerNo3.SetSpawnFormationTo_noGravity_noInitialVelocity_spawnedAtRightWallAtDetRandomHeight_detRandomSpawnRate (-main_script.standardRadiusOfBalls, main_script.yPos_centerOfBirdWhoIsJustAboveUpperScreenEdge, 4598 , 16, 4 ,6743);
+		
+		main_script.stage.whiteBall_formationSpawnerNo4.SetSpawnFormationTo_staticWall_fixedXDistance (15000, 14900, 0.13f, 10, 0.05f, 1000, true);
+		
+		main_script.stage.currentNumberOfBirdsToSpawnFromOneCage=2;
+	}
+	
+	public override void FupdateSpawnFormationDuringLevel(int passedHorizPixelsSinceLevelstart){
+		if (passedHorizPixelsSinceLevelstart==2){ 
+			main_script.stage.glassBall_formationSpawnerNo1.SetSpawnFormationTo_noGravity_noInitialVelocity_spawnedAtRightWallAtDetRandomHeight_detRandomSpawnRate (-main_script.standardRadiusOfBalls, main_script.yPos_centerOfBirdWhoIsJustAboveUpperScreenEdge, 344, 10, 4 ,8851);
+		}
+
+		if (passedHorizPixelsSinceLevelstart==100){
+			main_script.stage.currentNumberOfBirdsToSpawnFromOneCage=1;
+		}
+		
+		if (passedHorizPixelsSinceLevelstart==9300){
+			main_script.stage.glassBall_formationSpawnerNo1.SetSpawnFormationTo_doNothing();
+			main_script.stage.glassBall_formationSpawnerNo2.SetSpawnFormationTo_doNothing();
+			main_script.stage.glassBall_formationSpawnerNo3.SetSpawnFormationTo_doNothing();
+			main_script.stage.whiteBall_formationSpawnerNo1.SetSpawnFormationTo_doNothing();
+			main_script.stage.whiteBall_formationSpawnerNo2.SetSpawnFormationTo_doNothing();
+			main_script.stage.whiteBall_formationSpawnerNo3.SetSpawnFormationTo_doNothing();
+			main_script.stage.whiteBall_formationSpawnerNo4.SetSpawnFormationTo_doNothing();
+		}
+	}
+
+	/*
+	 * RANDOM content finished
+	 */
+}

@@ -1,0 +1,8 @@
+using UnityEngine;
+
+
+
+public class OnlineCoinStatUpdatePair{
+	public int i_ofStatName;
+	public int coinAmount_formatedForOnlineDB;
+}

@@ -1,0 +1,22 @@
+using UnityEngine;
+
+[System.Serializable]
+public class FlightRecord
+{
+    public ushort[] pixelsPassedSinceLevelStart_markingScoreChangeEventsFrom_collisionWith_whiteBall_array;
+    public ushort numberOf_ScoreChangeEventsFrom_collisionWith_whiteBalls;
+    public ushort[] pixelsPassedSinceLevelStart_markingScoreChangeEventsFrom_collisionWith_glassBall_array;
+    public ushort numberOf_ScoreChangeEventsFrom_collisionWith_glassBalls;
+    public ushort[] pixelsPassedSinceLevelStart_markingScoreChangeEventsFrom_shooting_glassBall_array;
+    public ushort numberOf_ScoreChangeEventsFrom_shooting_glassBalls;
+	public ushort[] pixelsPassedSinceLevelStart_markingScoreChangeEventsFrom_shootingNowhere_array;
+	public ushort numberOf_ScoreChangeEventsFrom_shootingNowhere;
+    public ushort[] pixelsPassedSinceLevelStart_markingScoreChangeEventsFrom_shooting_whiteBall_array;
+    public bool[] ballWasMarkedLowValue_dueToComingFromGlassBallExplosion_forScoreChangeEventsFrom_shooting_whiteBall_array;
+    public ushort[] distanceFromPlayerBirdToShotBallShell_forScoreChangeEventsFrom_shooting_whiteBall_multipliedWith10000AndAsUshort_array;
+    public ushort[] yVelocityOfShotBall_forScoreChangeEventsFrom_shooting_whiteBall_multipliedWith10000000AndAsUshort_array;
+    public ushort[] distanceToNextGlassBallDuringBulletImpact_forScoreChangeEventsFrom_shooting_whiteBall_multipliedWith100000AndAsUshort_array;
+    public ushort[] passedPixelsSinceLevelstart_inMomentWhereBulletWasFired_forScoreChangeEventsFrom_shooting_whiteBall_array;
+    public ushort numberOf_ScoreChangeEventsFrom_shooting_whiteBalls;
+    public short allScoreTypesSummedUp_score;
+}

@@ -1,0 +1,75 @@
+using System;
+using System.Reflection;
+using UnityEngine;
+
+// What the Unity editor's scene would hold for the game: scriptHolder with main and the components the scene
+// carries, the cameras, lights and the audio object, and the asset holders. Every asset is a blank placeholder.
+public static class Scene
+{
+	public static Main_Script_LandeVel Build()
+	{
+		GameObject scriptHolder = new GameObject("scriptHolder");
+
+		// asset holders and scene components first, so main finds them filled when its Start runs
+		FillAssetFields(scriptHolder.AddComponent<Prefabs>());
+		FillAssetFields(scriptHolder.AddComponent<Shaders>());
+		FillAssetFields(scriptHolder.AddComponent<Materials_prefabs>());
+		FillAssetFields(scriptHolder.AddComponent<Images>());
+		FillAssetFields(scriptHolder.AddComponent<BirdSkinTexes_assigner>());
+		FillAssetFields(scriptHolder.AddComponent<SplashScreen_fadeOut>());
+		scriptHolder.AddComponent<AI_flightRecords_original>();
+		scriptHolder.AddComponent<Iap_handler>();
+
+		Main_Script_LandeVel main = scriptHolder.AddComponent<Main_Script_LandeVel>();
+		main.scriptHolder = scriptHolder;
+		foreach (FieldInfo field in typeof(Main_Script_LandeVel).GetFields(BindingFlags.Public | BindingFlags.Instance)) {
+			if (field.FieldType != typeof(GameObject) || field.GetValue(main) != null) continue;
+			GameObject sceneObject = new GameObject(field.Name);
+			if (field.Name.Contains("camera")) sceneObject.AddComponent<Camera>();
+			if (field.Name.Contains("Light")) sceneObject.AddComponent<Light>();
+			if (field.Name == "myAudioPlay_object") sceneObject.AddComponent<AudioPlayMagazine>();
+			field.SetValue(main, sceneObject);
+		}
+		return main;
+	}
+
+	// sets each empty public asset field of a holder to a blank placeholder of its type
+	static void FillAssetFields(Component holder)
+	{
+		foreach (FieldInfo field in holder.GetType().GetFields(BindingFlags.Public | BindingFlags.Instance)) {
+			object value = field.GetValue(holder);
+			if (field.FieldType.IsArray && value is Array array) {
+				for (int i = 0; i < array.Length; i++) {
+					if (array.GetValue(i) == null) array.SetValue(Placeholder(field.FieldType.GetElementType(), field.Name), i);
+				}
+			}
+			else if (value == null || (value is UnityEngine.Object o && o == null)) {
+				field.SetValue(holder, Placeholder(field.FieldType, field.Name));
+			}
+		}
+	}
+
+	static object Placeholder(Type type, string name)
+	{
+		if (type == typeof(Material)) return new Material((Shader)null);
+		if (type == typeof(Shader)) return new Shader();
+		if (type == typeof(Texture) || type == typeof(Texture2D)) return new Texture2D(4, 4);
+		if (type == typeof(GameObject)) {
+			if (name.StartsWith("camera")) {
+				GameObject cameraObject = new GameObject(name);
+				cameraObject.AddComponent<Camera>();
+				return cameraObject;
+			}
+			GameObject quad = GameObject.CreatePrimitive(PrimitiveType.Quad);
+			quad.name = name;
+			if (name == "textMesh") {
+				UnityEngine.Object.Destroy(quad.GetComponent<MeshFilter>());
+				quad.AddComponent<TextMesh>();
+			}
+			if (name == "lowPolyFlatBird") quad.transform.localScale = new Vector3(0.2f, 0.2f, 1f);
+			if (typeof(Prefabs).GetField(name) != null) StandIn.KeepAsAsset(quad);
+			return quad;
+		}
+		return null;
+	}
+}

@@ -1,0 +1,38 @@
+using System.IO;
+using System.Linq;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+// Start-up: main.Start loads or creates gd.bytes, builds all, and the level overview opens with its podium texts.
+public class StartupTests
+{
+	[Fact]
+	public void FirstStartCreatesGameData_andOpensLevelOverview_secondStartLoadsIt()
+	{
+		string data = TestData.NewFolder();
+		GameRun first = new GameRun(data);
+		first.RunFrames(300);
+		first.End();
+		Assert.False(first.main.fileSaverAndLoader_forGameData.localGameDataFileExistedAtProgramStart_meaningIsNotFirstAppLaunchAfterInstall);
+		Assert.True(File.Exists(Path.Combine(data, "gd.bytes")));
+		Assert.Equal(UIScreens.Type.levelOverview, (UIScreens.Type)first.main.ui_screens.activeUIScreenIndex);
+		Assert.Contains(first.lines, line => line.Contains("screen levelOverview"));
+		Assert.Contains(first.lines, line => line.Contains("text \"PLAY"));
+
+		GameRun second = new GameRun(data);
+		second.RunFrames(30);
+		second.End();
+		Assert.True(second.main.fileSaverAndLoader_forGameData.localGameDataFileExistedAtProgramStart_meaningIsNotFirstAppLaunchAfterInstall);
+	}
+}
+
+public static class TestData
+{
+	public static string NewFolder()
+	{
+		string folder = Path.Combine(Path.GetTempPath(), "sunbirds_test_" + System.Guid.NewGuid().ToString("N"));
+		Directory.CreateDirectory(folder);
+		return folder;
+	}
+}

@@ -52,7 +52,7 @@ public static class Scene
 	static object Placeholder(Type type, string name)
 	{
 		if (type == typeof(Material)) return new Material((Shader)null);
-		if (type == typeof(Shader)) return new Shader();
+		if (type == typeof(Shader)) return Shader.Find(name);
 		if (type == typeof(Texture) || type == typeof(Texture2D)) return new Texture2D(4, 4);
 		if (type == typeof(GameObject)) {
 			if (name.StartsWith("camera")) {
@@ -67,7 +67,7 @@ public static class Scene
 				quad.AddComponent<TextMesh>();
 			}
 			if (name == "lowPolyFlatBird") quad.transform.localScale = new Vector3(0.2f, 0.2f, 1f);
-			if (typeof(Prefabs).GetField(name) != null) StandIn.KeepAsAsset(quad);
+			if (typeof(Prefabs).GetField(name) != null) StandIn.MarkAsPrefab(quad);
 			return quad;
 		}
 		return null;

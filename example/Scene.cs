@@ -66,9 +66,15 @@ public static class Scene
 				UnityEngine.Object.Destroy(quad.GetComponent<MeshFilter>());
 				quad.AddComponent<TextMesh>();
 			}
-			if (name == "lowPolyFlatBird") quad.transform.localScale = new Vector3(0.2f, 0.2f, 1f);
-			if (typeof(Prefabs).GetField(name) != null) StandIn.MarkAsPrefab(quad);
-			return quad;
+			GameObject placeholder = quad;
+			if (name == "swallow_nonAnim_trisReduced" || name == "lowPolyFlatBird") {
+				// a bird model sits as child of a mounting object that turns around z (BirdSwallow.Init)
+				if (name == "lowPolyFlatBird") quad.transform.localScale = new Vector3(0.2f, 0.2f, 1f);
+				placeholder = new GameObject(name);
+				quad.transform.SetParent(placeholder.transform);
+			}
+			if (typeof(Prefabs).GetField(name) != null) StandIn.MarkAsPrefab(placeholder);
+			return placeholder;
 		}
 		return null;
 	}

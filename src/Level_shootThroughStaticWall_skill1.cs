@@ -48,7 +48,7 @@ public class Level_shootThroughStaticWall_skill1 : Level
             main_script.stage.currentNumberOfBirdsToSpawnFromOneCage = 1;
         }
 
-        if (passedHorizPixelsSinceLevelstart > 1200 & bulletTutScreenHasBeenShownSinceProgramstart == false & main_script.ui_screens.activeUIScreenIndex == (int)UIScreens.Type.ingame_hud)
+        if (passedHorizPixelsSinceLevelstart > 1200 & bulletTutScreenHasBeenShownSinceProgramstart == false & main_script.ui_screens.activeUIScreenIndex == (int)UIScreens.Type.noneIsActive_meaningGameRuns)
         {
             bulletTutScreenHasBeenShownSinceProgramstart = true;
             main_script.ui_screens.ChangeUIScreen(UIScreens.Type.interuptGameForBulletLossExplanation);

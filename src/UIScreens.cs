@@ -174,7 +174,8 @@ public class UIScreens : MonoBehaviour
         optionsCredits_canvas,
         interuptGameForWhiteBallExplosionExplanation,
         buyDisableAds,
-        interuptGameForSwipeToQuickRestartExplanation
+        interuptGameForSwipeToQuickRestartExplanation,
+        introduceNewHumanOpponent //not a screen of its own: the prompt (UI_promt) that introduces a new human opponent
     }
 
     //class variables

@@ -240,7 +240,7 @@ public override void ActiveUIScreens_Update () {
 public override void ActiveUIScreens_Fupdate () {
 
  Ggf_incrementOpenOrCloseUIScreenAnimation();
- CheckIfOpenOrCloseUIScreenAnimationFinishes(trueTransition_falseBurstUIScreenChange : false);
+ CheckIfOpenOrCloseUIScreenAnimationFinishes(thisFinishesAlsoCloudScrollSpeedTranslation : false);
  fupdates_howLongThisScreenIsAlreadyOpened += 1;
 }
 ////////////////////////////////////////////////////////////////////////////////
@@ -558,7 +558,7 @@ yDistance_fromLower_toHigher_friendFotoRestingPos = restingPos_ofHigherFriendFot
 
 
 
- rankColumnMesh = new RankColumnMesh(material : main_script.stage.materials.rankColumnHighlightColorAtPodiums_0meansLeader_array[1] );
+ rankColumnMesh = new RankColumnMesh(given_material : main_script.stage.materials.rankColumnHighlightColorAtPodiums_0meansLeader_array[1] );
  rankColumnMesh.Reset_vtexPositions(1, 1f, true);
  rankColumnMesh.SetCentralPos(podiumPos_vector2.x, podiumPos_vector2.y,
                           main_script.stage.zPos_earnedCoinsSinceLastSessionScreen_buttons_UICam8 - 0.01f);

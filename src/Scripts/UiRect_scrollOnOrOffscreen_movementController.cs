@@ -1,4 +1,3 @@
-using MyAssets.Scripts;
 using UnityEngine.UI;
 using UnityEngine.EventSystems;
 using UnityEngine;

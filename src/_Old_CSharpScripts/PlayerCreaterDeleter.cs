@@ -107,9 +107,9 @@ public class PlayerCreaterDeleter{
 
 		// the following check decides if we lauch new tasks, or if the candidate is still deferred
 		if ( friendCandidates_waitingForDownloads_andThenBeAddedAsPlayer [0].dateTime_afterWhichDownloadsAndPlayerCreationIsAllowed_toPreventOnlineCallsProducingLoops < DateTime.Now ) {
-			main_script.webTrafficSheduler.Shedule_newTaskAtEndOfTaskList_dontUseThisInCallbacks ( StartOperations_forPlayerCreationProcess, keepTaskInList:true, delay: TimeSpan.FromMilliseconds ( 0 ) );
+			main_script.webTrafficSheduler.Shedule_newTaskAtEndOfTaskList_dontUseThisInCallbacks ( StartOperations_forPlayerCreationProcess, true, TimeSpan.FromMilliseconds ( 0 ) );
 
-			main_script.webTrafficSheduler.Shedule_newTaskAtEndOfTaskList_dontUseThisInCallbacks ( Wait3SecondsViaTimeout_ifThereArePlayfabIDsToFetch, keepTaskInList:true, delay: TimeSpan.FromMilliseconds ( 3000 ) );
+			main_script.webTrafficSheduler.Shedule_newTaskAtEndOfTaskList_dontUseThisInCallbacks ( Wait3SecondsViaTimeout_ifThereArePlayfabIDsToFetch, true, TimeSpan.FromMilliseconds ( 3000 ) );
 
 		}
 		else {

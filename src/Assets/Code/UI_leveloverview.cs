@@ -57,8 +57,8 @@ public class UI_levelOverview : UIScreen {
 		main_script.leveloverviewPodiumSwipeIsTouched = false;
 
 
-		if (main_script.ui_screens.previousUIScreenIndex != (int)UIScreens.Type.playGame) {
-			if (main_script.ui_screens.previousUIScreenIndex == (int)UIScreens.Type.loadApp)
+		if (main_script.ui_screens.previousUIScreenIndex != (int)UIScreens.Type.noneIsActive_meaningGameRuns) {
+			if (main_script.ui_screens.previousUIScreenIndex == (int)UIScreens.Type.undefinedAtProgramStart)
 				StartScrollInAnimation (lenghtOfFadeInAtApplaunch_inFupdates);
 			else
 				StartScrollInAnimation (lenghtOfFadeIn_inFupdates);
@@ -200,7 +200,7 @@ public class UI_levelOverview : UIScreen {
 
 		previous_leveloverviewPodiumPos_thatMarksCenterOfScreen = main_script.current_leveloverviewPodiumPos_thatMarksCenterOfScreen;
 		
-		if( (main_script.ui_screens.previousUIScreenIndex == (int)UIScreens.Type.loadApp) &&   (main_script.ui_screens.Get_levelpackThatsCurrentlyInScreenCentre() == 0)  )
+		if( (main_script.ui_screens.previousUIScreenIndex == (int)UIScreens.Type.undefinedAtProgramStart) &&   (main_script.ui_screens.Get_levelpackThatsCurrentlyInScreenCentre() == 0)  )
 			main_script.splashScreen_fadeOut.Set_transparencyOfCinemaBarCopysForTargetSky_Quads ( MyMath.Get_wallToWallRise_viaTwoJoined2DegParabolas_notAllowedOutside0to1Range(progress0to1_ofCurrentOpenOrCloseUIScreenAnimation) );
 
 	}

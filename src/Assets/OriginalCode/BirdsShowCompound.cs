@@ -279,7 +279,7 @@ public class BirdSkinCompound : MonoBehaviour  //is Component
 
     public void ShowOrHideAttachments_accordingToBirdSkinState()
     {
-        if (main_script.stage.birdSkins.birdSkins_array[indexOfCurrentlyAssignedBirdSkin].state == BirdSkins.State.isActive)
+        if (main_script.stage.birdSkins.birdSkins_array[indexOfCurrentlyAssignedBirdSkin].state == BirdSkins.State.isActiveBirdSkin)
         {
             showPriceTag = false;
             showSelectionIndicatingRing = true;

@@ -44,7 +44,7 @@ public class Levelpack4 : Levelpack{
 
 
         ColorUtility.TryParseHtmlString("#b2b5e1ff", out tintcolor_thatSlighlyDipsWhiteIntoAmbientLightColor_usedForFotosSymbolsTexts);
-        ColorUtility.TryParseHtmlString("#b2b5e1ff", out tintcolor_forObteVikLogo_inCredits);
+        ColorUtility.TryParseHtmlString("#b2b5e1ff", out tintcolor_forSymphonyGamesLogo_inCredits);
         ColorUtility.TryParseHtmlString("#fff6fcff", out tintcolor_forCalmeroGamesLogo_inCredits);
 
 

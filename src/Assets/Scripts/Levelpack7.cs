@@ -1,6 +1,10 @@
 using UnityEngine;
 
 public class Levelpack7 : Levelpack {
+	// indexes 0..5 of the rank color arrays (0 means leader) and of the ranks, in the order the other levelpacks write them as numbers
+	const int RANKCOLORINDEX_LEADERCLOSETOLEAD = 0, RANKCOLORINDEX_PASSEDBYANDNEARBYUPPER = 1, RANKCOLORINDEX_NEARBYMIDDLE = 2, RANKCOLORINDEX_NEARBYLOWER = 3, RANKCOLORINDEX_DISCOUNTRANKS = 4, RANKCOLORINDEX_RANK0 = 5;
+	const int RANKINDEX_ZERO = 0, RANKINDEX_ONE = 1, RANKINDEX_TWO = 2, RANKINDEX_THREE = 3, RANKINDEX_FOUR = 4, RANKINDEX_FIVE = 5;
+
     public Levelpack7() {
     }
 
@@ -54,7 +58,7 @@ podiumAndButtonColor = new Color(9f/255f, 33f/255f, 45f/255f);
 
 
 		// taken from the scroller bars background clouds
-		ColorUtility.TryParseHtmlString("#9AA0BAFF", out tintcolor_forObteVikLogo_inCredits);
+		ColorUtility.TryParseHtmlString("#9AA0BAFF", out tintcolor_forSymphonyGamesLogo_inCredits);
 		ColorUtility.TryParseHtmlString("#2F5BA3FF", out tintcolor_forCalmeroGamesLogo_inCredits);
 
 

@@ -99,7 +99,7 @@ public class MyButton : MonoBehaviour
 	//calculated values
 	public float int_to_float_1multiplier;//is used as the device's screen height - used to scale stuff depending on how tall the device is
 
-	public void FetchMainScript(bool trueForMainButtonsAndTextsMaterialIsNormal_falseForIsOverlay)
+	public void FetchMainScript(bool trueForMainButtonsAndTextsMaterialIsNormal_falseForIsOverlay = false)
 		{
 		scriptHolder=GameObject.Find("scriptHolder");
 		main_script=scriptHolder.GetComponent<Main_Script_LandeVel>();

@@ -1,10 +1,4 @@
-using Main_Script_Namespace;
-using Main_Script_Namespace.Levels;
-using Main_Script_Namespace.Logic_To_Differentiate_Symphony_And_Landscape;
-using Main_Script_Namespace.Purchasing;
-using Main_Script_Namespace.Styling;
 using UnityEngine;
-using evriRia;
 
 
 public class Levelpack1 : Levelpack
@@ -57,7 +51,7 @@ public class Levelpack1 : Levelpack
 
         tintcolor_thatSlighlyDipsWhiteIntoAmbientLightColor_usedForFotosSymbolsTexts = new Color(234f / 255f, 205f / 255f, 153f / 255f, 1);
 
-        ColorUtility.TryParseHtmlString("#EAB961FF", out tintcolor_forObteVikLogo_inCredits);
+        ColorUtility.TryParseHtmlString("#EAB961FF", out tintcolor_forSymphonyGamesLogo_inCredits);
         ColorUtility.TryParseHtmlString("#ECAA36FF", out tintcolor_forCalmeroGamesLogo_inCredits);
 
         levelFinishedTextColor_slightlyDarkerThanButtonColor = new Color(146f / 255f, 41 / 255f, 11 / 255f, 1);

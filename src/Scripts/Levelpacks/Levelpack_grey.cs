@@ -37,7 +37,7 @@ public class Levelpack8 : Levelpack
 
 		ColorUtility.TryParseHtmlString("#B0A48DFF", out tintcolor_thatSlighlyDipsWhiteIntoAmbientLightColor_usedForFotosSymbolsTexts);
 
-		ColorUtility.TryParseHtmlString("#AEA085FF", out tintcolor_forObteVikLogo_inCredits);
+		ColorUtility.TryParseHtmlString("#AEA085FF", out tintcolor_forSymphonyGamesLogo_inCredits);
 		tintcolor_forCalmeroGamesLogo_inCredits = Color.white;
 		
 		ColorUtility.TryParseHtmlString("#B9A88BFF", out levelFinishedTextColor_slightlyDarkerThanButtonColor);

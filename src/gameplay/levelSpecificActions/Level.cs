@@ -730,7 +730,7 @@ public class Level : MonoBehaviour {
 			podiumButtonText_fontSize = main_script.stage.levels.podiumButtonText_fontSizeForVisiblePlayButton;
 		} else {
 
-			if(main_script.stage.levels.freeTestFlightPhase == Levels.FreeTestFlightPhase.freeFlightNow){
+			if(main_script.stage.levels.freeTestFlightPhase == Levels.FreeTestFlightPhase.readyToTestflight){
 
 				text_currentTextForPodiumButton = "FREE TEST FLIGHT";
 				Set_buttonSymbolAtPodium(ButtonSymbolAtPodiumType.playSymbol);

@@ -3,7 +3,6 @@ using System;
 using UnityEngine;
 using UnityEngine.UI;
 
-	using AssemblyCSharp;
 
 
 public class Main_Script_LandeVel : MonoBehaviour {

@@ -37,7 +37,7 @@ public class Levelpack6 : Levelpack
 		UnityEngine.ColorUtility.TryParseHtmlString("#002952FF", out rankColors_0meansLeader_array[5]);
 
 		UnityEngine.ColorUtility.TryParseHtmlString("#DFDFDFFF", out tintcolor_thatSlighlyDipsWhiteIntoAmbientLightColor_usedForFotosSymbolsTexts);
-		tintcolor_forObteVikLogo_inCredits = tintcolor_thatSlighlyDipsWhiteIntoAmbientLightColor_usedForFotosSymbolsTexts;
+		tintcolor_forSymphonyGamesLogo_inCredits = tintcolor_thatSlighlyDipsWhiteIntoAmbientLightColor_usedForFotosSymbolsTexts;
 		tintcolor_forCalmeroGamesLogo_inCredits = UnityEngine.Color.white*1.25f;
 		UnityEngine.ColorUtility.TryParseHtmlString("#FFFFFFFF", out levelFinishedTextColor_slightlyDarkerThanButtonColor);
 		buyBirdsScreenExplanationText_color = levelFinishedTextColor_slightlyDarkerThanButtonColor;

@@ -4,12 +4,6 @@ using UnityEngine;
 
 public partial class PodiumAttachments : MonoBehaviour {
 	
-	bool concernedPodiumButtonText_isOneOfThe_playTutFirstTexts;
-	public Vector3 vector3_fromPodiumCenter_to_buttonTextMesh_caseEndlessFlowModeText;
-	Vector2 currentPodiumsPos_vector2;
-	Vector3 currentPodiumsPos_vector3;	//same as currentPodiumsPos_vector2, but with trailing zero in .z instead of .y
-	float currentPodiumSize;
-	Vector3 currentPlayButtonTextMeshPositon; 
 	void Ggf_overwrite_posAndContent_ofPodiumButton_duringEndlessFlowMode(int concernedPodium_countingThe5CentralPodiums) {
 		//overwrite position and text for buttons, if on endless flow mode. if not, more content overwrite happens in further "Ggfs" within this method
 		if (main_script.endlessFlowModeIsActive) {
@@ -106,7 +100,6 @@ public partial class PodiumAttachments : MonoBehaviour {
 	
 	
 	
-	int[] indexesOfPreviousFivePodiums;
 	void Fetch_indexesOfCurrentFivePodiums_minusOneMeansNone(){
 		for (int i=0;  i<numberOfPodiumsWithVisibleProfileFotos;  i++)	{
 			indexesOfCurrentFivePodiums_minusOneMeansNone[i] = main_script.theLevelpackIndependentLevelIndexesOfThe5CentralPodiumsInLeveloverview_startingWithMostLeft_minus1IfOutsideBounds[i];
@@ -122,7 +115,6 @@ public partial class PodiumAttachments : MonoBehaviour {
 	
 	//-----------------------
 	//roundProfileFotos
-	QuadTextureHolder[] roundProfileFotosWithFrame_startingFromLeftScreenside_array; //first element is most left on the screen
 	
 	
 	
@@ -130,8 +122,6 @@ public partial class PodiumAttachments : MonoBehaviour {
 	//-------------------------
 	
 	//playerIndexesAndOfHisProfileFotos
-	int i_currentFoto;
-	Level levelOfCurrentlyInvestigatedPodium;
 	void FetchCurrentCentralPodiumsAndTheirRanks() {
 		i_currentFoto = 0;
 		

@@ -6,7 +6,7 @@ public partial class PodiumAttachments : MonoBehaviour
     {
         int i = currentIndexOfScrolledFoto;
 
-        if (given_levelFinishedScrollPhase == LevelFinishedScrollPhase.noScroll)
+        if (given_levelFinishedScrollPhase == LevelFinishedScrollPhase.scrollMainPlayerUpward_caseNewGainedRank)
         {
             coinCountTextMeshObject_overlayForLevelFinishedAnim.transform.position = coinCountTextMeshObjects_array[i].transform.position;
             coinCountTextMeshObject_overlayForLevelFinishedAnim.transform.localScale = coinCountTextMeshObjects_array[i].transform.localScale;

@@ -62,7 +62,7 @@ public class UI_optionsCredits_canvas : UIScreen {
 
 		main_script.stage.GgfChangeAllInGameGraphicsToCurrentSkySkin ();
 		Fill_textColor_toAllScreenAndSubscreenButtons ();
-		main_script.stage.materials.symphonyGamesLogo_inCreditsList.color = main_script.stage.levels.levelpackArray[main_script.stage.skySkin_currentlyDisplayedInLevelOverview_expressedAsLevelpackIndexes].tintcolor_forSymphonyGamesLogo_inCredits;
+		main_script.stage.materials.obteVikLogo_inCreditsList.color = main_script.stage.levels.levelpackArray[main_script.stage.skySkin_currentlyDisplayedInLevelOverview_expressedAsLevelpackIndexes].tintcolor_forSymphonyGamesLogo_inCredits;
 		main_script.stage.materials.calmeroGamesLogo_inCreditsList.color = main_script.stage.levels.levelpackArray[main_script.stage.skySkin_currentlyDisplayedInLevelOverview_expressedAsLevelpackIndexes].tintcolor_forCalmeroGamesLogo_inCredits;
 		main_script.stage.materials.twitterLogo.color = main_script.stage.levels.levelpackArray[main_script.stage.skySkin_currentlyDisplayedInLevelOverview_expressedAsLevelpackIndexes].gameInteruptingButtons_secondaryColor;
 		main_script.stage.materials.facebookLogo_inOptionsCreditsScreen.color = main_script.stage.levels.levelpackArray[main_script.stage.skySkin_currentlyDisplayedInLevelOverview_expressedAsLevelpackIndexes].gameInteruptingButtons_secondaryColor;

@@ -182,7 +182,7 @@ public class ScoreCourseMeshs : MonoBehaviour
 
                 if (!skipDisplayOfCurrentCourse_dueToRepresentsAHumanOpponentWithoutFlightRecord)
                     scoreCourseMeshs_array_samePlayerAssignmentAsScoreRecorderArray_meaning_i0displaysPreFlightLeader_thenIteratingPreFlightRanks_and_i5displaysCurrentMainPlayerFlight[i].Redraw(
-                        addToRight_endPointComplementAndFotoFramingCircle: false,
+                        addCourseConnectedMainPlayerFotoToRightSideOfCourses: false,
                    trueForDrawTillLevelend_falseForDrawTillCurrentLevelProgress);
                 else
                 {

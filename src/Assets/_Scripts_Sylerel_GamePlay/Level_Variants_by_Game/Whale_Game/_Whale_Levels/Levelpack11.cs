@@ -45,7 +45,7 @@ public class Levelpack11 : Levelpack {
 		ColorUtility.TryParseHtmlString("#2B0C00FF", out rankColors_0meansLeader_array[5]);
 
 		ColorUtility.TryParseHtmlString("#EAB6A1FF", out tintcolor_thatSlighlyDipsWhiteIntoAmbientLightColor_usedForFotosSymbolsTexts);
-		ColorUtility.TryParseHtmlString("#EAB6A1FF", out tintcolor_forObteVikLogo_inCredits);	
+		ColorUtility.TryParseHtmlString("#EAB6A1FF", out tintcolor_forSymphonyGamesLogo_inCredits);	
 		ColorUtility.TryParseHtmlString("#F46A32FF", out tintcolor_forCalmeroGamesLogo_inCredits);
 
 		ColorUtility.TryParseHtmlString("#CE9582FF", out levelFinishedTextColor_slightlyDarkerThanButtonColor);

@@ -35,7 +35,7 @@ public class Levelpack10 : Levelpack
         ColorUtility.TryParseHtmlString( "#473900FF", out rankColors_0meansLeader_array[5] );
 
         ColorUtility.TryParseHtmlString( "#D2DBA6FF", out tintcolor_thatSlighlyDipsWhiteIntoAmbientLightColor_usedForFotosSymbolsTexts );
-        ColorUtility.TryParseHtmlString( "#CFDD89FF", out tintcolor_forObteVikLogo_inCredits );
+        ColorUtility.TryParseHtmlString( "#CFDD89FF", out tintcolor_forSymphonyGamesLogo_inCredits );
         ColorUtility.TryParseHtmlString( "#788300FF", out tintcolor_forCalmeroGamesLogo_inCredits );
         ColorUtility.TryParseHtmlString( "#506817FF", out levelFinishedTextColor_slightlyDarkerThanButtonColor );
         ColorUtility.TryParseHtmlString( "#EFF5B4FF", out buyBirdsScreenExplanationText_color );

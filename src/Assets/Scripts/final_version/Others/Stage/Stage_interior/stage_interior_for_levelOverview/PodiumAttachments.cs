@@ -288,29 +288,6 @@ public partial class PodiumAttachments : MonoBehaviour
   private Vector3 posOfHoppedFotoOnGround;
 
 
-  public enum LevelFinishedScrollPhase
-  {
-    start_only,
-
-    scrollScene_to_player_only,
-    startScrollingPlayerNameToRandomPos_only,
-    rollingPlayerName_only,
-    zoomInPlayerName_only,
-
-    moveFotoFromRandomPosToSceneCenter_only,
-    appreciatePlayerNameInZoom_only,
-    playerHoppingOnBlock_only,
-
-    moveUp_headline_while_intro_jingle_only,
-    flag_symbol_roll_only,
-    moveDown_headline_while_movementNothing_only,
-
-    flashNewPersonalBestSign_only,
-    characterFotosAppearIfNewPresidency_withText_only,
-
-    scrollSceneToAbovegroundPerspective_only,
-    appreciatePlayerInAboveGroundPerspectiveOfScene_only
-  };
 
   private int remembered_rankWhereFlagScrollStarts_0meansLeader;
   private float yOffsetAbs_ofTendencyArrowsInDistanceFromPodiumCenter = -0.0015f;

@@ -59,6 +59,7 @@ public class GameRun
 		foreach (GameObject gameObject in StandIn.AllGameObjects) {
 			TextMesh textMesh = gameObject.GetComponent<TextMesh>();
 			if (textMesh == null || !gameObject.activeInHierarchy || string.IsNullOrEmpty(textMesh.text)) continue;
+			if (textMesh.color.a < 0.01f || !Scene.IsSeen(gameObject.transform.position)) continue;
 			if (textShown.TryGetValue(textMesh, out string shown) && shown == textMesh.text) continue;
 			textShown[textMesh] = textMesh.text;
 			Event("text \"" + textMesh.text.Replace("\n", "\\n") + "\"");

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Reflection;
 using UnityEngine;
 
@@ -6,6 +7,30 @@ using UnityEngine;
 // carries, the cameras, lights and the audio object, and the asset holders. Every asset is a blank placeholder.
 public static class Scene
 {
+	// the depth each camera draws (the scene held it as the cameras' clipping planes): nearest and farthest z
+	public static readonly Dictionary<string, (float nearest, float farthest)> depthBandOfCamera = new Dictionary<string, (float, float)> {
+		{ "main_camera", (-1f, 1f) }, { "ui_camera11_shareInGameFoto", (-1f, 1f) },
+		{ "ui_camera", (-16f, -12.5f) }, { "ui_camera2_detailResultScreen", (-26f, -23.5f) },
+		{ "ui_camera3_forGameInteruptingTutExplanations", (-31f, -28.5f) }, { "ui_camera4_buyLevels", (-36f, -33.5f) },
+		{ "ui_camera5_earnCoinsForNothing", (-41f, -38.5f) }, { "ui_camera6_earnCoinsForRanks", (-46f, -43.5f) },
+		{ "ui_camera7_buyBirds", (-51f, -48.5f) }, { "ui_camera8_earnedCoinsSinceLastSession", (-56f, -53.5f) },
+		{ "ui_camera9_sharePodiumFoto", (-61f, -58.5f) }, { "ui_camera10_shareCourseFoto", (-66f, -63.5f) },
+		{ "ui_camera12a_optionsCredits_canvasAndButtons", (-74.9f, -73.5f) }, { "ui_camera12b1_options", (-75.05f, -74.95f) },
+		{ "ui_camera12b2_credits", (-75.15f, -75.05f) }, { "ui_camera12b3_achievementsAndLeaderboards", (-75.25f, -75.15f) },
+		{ "ui_camera12b4_fb_logout", (-75.35f, -75.25f) }, { "ui_camera12c_optionsCredits_fadingForegroundSky", (-76f, -75.5f) },
+		{ "ui_camera13_disableAds", (-81f, -78.5f) }, { "ui_camera14_uiPrompt", (-86f, -83.5f) },
+	};
+
+	// a point is seen when an active camera draws its depth and it lies inside the 16:9 play area
+	public static bool IsSeen(Vector3 position)
+	{
+		if (position.x < -0.02f || position.x > 1.02f || position.y < -0.02f || position.y > 0.5825f) return false;
+		foreach (KeyValuePair<string, (float nearest, float farthest)> band in depthBandOfCamera) {
+			if (position.z >= band.Value.nearest && position.z <= band.Value.farthest && GameObject.Find(band.Key) != null) return true;
+		}
+		return false;
+	}
+
 	public static Main_Script_LandeVel Build()
 	{
 		GameObject scriptHolder = new GameObject("scriptHolder");

@@ -29,6 +29,15 @@ public class StartupTests
 
 public static class TestData
 {
+	// starts the game as the example does, and runs it until the level overview has scrolled in
+	public static GameRun StartedGame(string data = null, int frames = 200)
+	{
+		GameRun run = new GameRun(data ?? NewFolder());
+		run.RunFrames(frames);
+		return run;
+	}
+
+
 	public static string NewFolder()
 	{
 		string folder = Path.Combine(Path.GetTempPath(), "sunbirds_test_" + System.Guid.NewGuid().ToString("N"));

@@ -11,7 +11,7 @@ public class StartupTests
 	public void FirstStartCreatesGameData_andOpensLevelOverview_secondStartLoadsIt()
 	{
 		string data = TestData.NewFolder();
-		GameRun first = new GameRun(data);
+		GameRun first = TestData.NewGame(data);
 		first.RunFrames(300);
 		first.End();
 		Assert.False(first.main.fileSaverAndLoader_forGameData.localGameDataFileExistedAtProgramStart_meaningIsNotFirstAppLaunchAfterInstall);
@@ -20,7 +20,7 @@ public class StartupTests
 		Assert.Contains(first.lines, line => line.Contains("screen levelOverview"));
 		Assert.Contains(first.lines, line => line.Contains("text \"PLAY"));
 
-		GameRun second = new GameRun(data);
+		GameRun second = TestData.NewGame(data);
 		second.RunFrames(30);
 		second.End();
 		Assert.True(second.main.fileSaverAndLoader_forGameData.localGameDataFileExistedAtProgramStart_meaningIsNotFirstAppLaunchAfterInstall);
@@ -32,9 +32,16 @@ public static class TestData
 	// starts the game as the example does, and runs it until the level overview has scrolled in
 	public static GameRun StartedGame(string data = null, int frames = 200)
 	{
-		GameRun run = new GameRun(data ?? NewFolder());
+		GameRun run = NewGame(data ?? NewFolder());
 		run.RunFrames(frames);
 		return run;
+	}
+
+	// a new start of the program on the data folder: the game's statics as a new process has them
+	public static GameRun NewGame(string data)
+	{
+		GameStaticsAttribute.RestoreAsAtFirstStart();
+		return new GameRun(data);
 	}
 
 

@@ -15,9 +15,9 @@ public static class Scene
 		{ "ui_camera5_earnCoinsForNothing", (-41f, -38.5f) }, { "ui_camera6_earnCoinsForRanks", (-46f, -43.5f) },
 		{ "ui_camera7_buyBirds", (-51f, -48.5f) }, { "ui_camera8_earnedCoinsSinceLastSession", (-56f, -53.5f) },
 		{ "ui_camera9_sharePodiumFoto", (-61f, -58.5f) }, { "ui_camera10_shareCourseFoto", (-66f, -63.5f) },
-		{ "ui_camera12a_optionsCredits_canvasAndButtons", (-74.9f, -73.5f) }, { "ui_camera12b1_options", (-75.05f, -74.95f) },
-		{ "ui_camera12b2_credits", (-75.15f, -75.05f) }, { "ui_camera12b3_achievementsAndLeaderboards", (-75.25f, -75.15f) },
-		{ "ui_camera12b4_fb_logout", (-75.35f, -75.25f) }, { "ui_camera12c_optionsCredits_fadingForegroundSky", (-76f, -75.5f) },
+		{ "ui_camera12a_optionsCredits_canvasAndButtons", (-74.9f, -73.5f) }, { "ui_camera12b1_options", (-75.45f, -74.95f) },
+		{ "ui_camera12b2_credits", (-76.05f, -75.55f) }, { "ui_camera12b3_achievementsAndLeaderboards", (-76.65f, -76.15f) },
+		{ "ui_camera12b4_fb_logout", (-77.25f, -76.75f) }, { "ui_camera12c_optionsCredits_fadingForegroundSky", (-78.5f, -77.5f) },
 		{ "ui_camera13_disableAds", (-81f, -78.5f) }, { "ui_camera14_uiPrompt", (-86f, -83.5f) },
 	};
 

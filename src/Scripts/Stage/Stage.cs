@@ -319,11 +319,11 @@ public class Stage : MonoBehaviour {
 	// ui cameras 12a..12c: options and credits canvas, its subscreens, its fading foreground sky
 	public float zPos_blurSkyBackground_forUICam12 = -74f;
 	public float zPos_buttons_forUICam12a = -74.6f;
-	public float zPos_buttons_forUICam12b1_options = -75f;
-	public float zPos_buttons_forUICam12b2_credits = -75.1f;
-	public float zPos_buttons_forUICam12b3_achievementsAndLeaderboards = -75.2f;
-	public float zPos_buttons_forUICam12b4_fb_logout = -75.3f;
-	public float zPos_blurSkyInForeground_obscuringEverythingOnUICam12 = -75.9f;
+	public float zPos_buttons_forUICam12b1_options = -75.2f;
+	public float zPos_buttons_forUICam12b2_credits = -75.8f;
+	public float zPos_buttons_forUICam12b3_achievementsAndLeaderboards = -76.4f;
+	public float zPos_buttons_forUICam12b4_fb_logout = -77f;
+	public float zPos_blurSkyInForeground_obscuringEverythingOnUICam12 = -77.9f;
 
 	// ui camera 13: disable ads
 	public float zPos_blurSkyBackground_forUICam13 = -79f;

@@ -1,4 +1,3 @@
-using System;
 using UnityEngine;
 using Xunit;
 
@@ -59,44 +58,40 @@ public class GameOverPauseRestartTests
 	[Fact]
 	public void QuickRestartSwipe_afterTheTutorials_firstOpensTheExplanation_thenRestartsTheLevel()
 	{
-		bool[] tutorialsPlayed = { Levels.levelTut1_hasBeenPlayed, Levels.levelTut2_hasBeenPlayed, Levels.levelTut3_hasBeenPlayed };
-		int explanationShown = UI_interuptGameForSwipeToQuickRestartExplanation.numberOfTimes_howOftenScreenWasAlreadyDisplayed;
-		DateTime explanationShownLast = UI_interuptGameForSwipeToQuickRestartExplanation.dateTime_whenScreenWasDisplayedTheLastTime;
-		try {
-			// the save of a player who has played the three tutorials, the level overview on the fourth level
-			string data = TestData.NewFolder();
-			GameRun first = TestData.StartedGame(data, 30);
-			first.main.gd.tut1 = first.main.gd.tut2 = first.main.gd.tut3 = true;
-			first.main.gd.pol = 3;
-			first.main.fileSaverAndLoader_forGameData.Save_gd_toLocalFile();
-			first.End();
+		// the save of a player who has finished the three tutorials
+		string data = TestData.NewFolder();
+		GameRun first = TestData.StartedGame(data, 30);
+		first.main.gd.tut1 = first.main.gd.tut2 = first.main.gd.tut3 = true;
+		first.main.fileSaverAndLoader_forGameData.Save_gd_toLocalFile();
+		first.End();
 
-			const string swipe = "swipe 0.9 0.3 0.6 0.3 10\n";
-			GameRun run = TestData.StartedGame(data);
-			run.Play(startTheCentralPodiumsLevel + "wait 60\n" + swipe + "wait 20");
-			Assert.Equal(3, run.main.stage.levels.currentlyPlayed_levelpackIndependentLevelIndex);
-			Assert.Equal(UIScreens.Type.interuptGameForSwipeToQuickRestartExplanation, (UIScreens.Type)run.main.ui_screens.activeUIScreenIndex);
+		const string swipe = "swipe 0.9 0.3 0.6 0.3 10\n";
+		GameRun run = TestData.StartedGame(data);
+		// three slow swipes bring BLUE 4 (level 3, the first after the tutorials) to the centre; its play button starts it
+		run.Play(@"
+			swipe 0.8 0.25 0.4 0.25 20
+			wait 80
+			swipe 0.8 0.25 0.4 0.25 20
+			wait 80
+			swipe 0.8 0.25 0.4 0.25 20
+			wait 80
+			" + startTheCentralPodiumsLevel + "wait 60\n" + swipe + "wait 20");
+		Assert.Equal(3, run.main.stage.levels.currentlyPlayed_levelpackIndependentLevelIndex);
+		Assert.Equal(UIScreens.Type.interuptGameForSwipeToQuickRestartExplanation, (UIScreens.Type)run.main.ui_screens.activeUIScreenIndex);
 
-			run.Play("wait 130\n" + swipe + "wait 60");	// a swipe closes the explanation when its buttons have faded in
-			Assert.Equal(UIScreens.Type.noneIsActive_meaningGameRuns, (UIScreens.Type)run.main.ui_screens.activeUIScreenIndex);
-			Assert.Equal(1, run.main.gd.ts);
-			int pixelsBeforeSecondSwipe = run.main.passedHorizPixelsSinceLevelstart;
+		run.Play("wait 130\n" + swipe + "wait 60");	// a swipe closes the explanation when its buttons have faded in
+		Assert.Equal(UIScreens.Type.noneIsActive_meaningGameRuns, (UIScreens.Type)run.main.ui_screens.activeUIScreenIndex);
+		Assert.Equal(1, run.main.gd.ts);
+		int pixelsBeforeSecondSwipe = run.main.passedHorizPixelsSinceLevelstart;
 
-			run.Play(swipe + "wait 5");
-			run.End();
+		run.Play(swipe + "wait 5");
+		run.End();
 
-			Assert.True(run.main.quickRestartViaSwipe_hasBeenUsed_sinceApplaunch);
-			Assert.Equal(UIScreens.Type.noneIsActive_meaningGameRuns, (UIScreens.Type)run.main.ui_screens.activeUIScreenIndex);
-			Assert.Equal(3, run.main.stage.levels.currentlyPlayed_levelpackIndependentLevelIndex);
-			Assert.InRange(run.main.passedHorizPixelsSinceLevelstart, 0, 100);
-			Assert.True(pixelsBeforeSecondSwipe > 100);
-			Assert.Empty(StandIn.caughtExceptions);
-		} finally {
-			Levels.levelTut1_hasBeenPlayed = tutorialsPlayed[0];
-			Levels.levelTut2_hasBeenPlayed = tutorialsPlayed[1];
-			Levels.levelTut3_hasBeenPlayed = tutorialsPlayed[2];
-			UI_interuptGameForSwipeToQuickRestartExplanation.numberOfTimes_howOftenScreenWasAlreadyDisplayed = explanationShown;
-			UI_interuptGameForSwipeToQuickRestartExplanation.dateTime_whenScreenWasDisplayedTheLastTime = explanationShownLast;
-		}
+		Assert.True(run.main.quickRestartViaSwipe_hasBeenUsed_sinceApplaunch);
+		Assert.Equal(UIScreens.Type.noneIsActive_meaningGameRuns, (UIScreens.Type)run.main.ui_screens.activeUIScreenIndex);
+		Assert.Equal(3, run.main.stage.levels.currentlyPlayed_levelpackIndependentLevelIndex);
+		Assert.InRange(run.main.passedHorizPixelsSinceLevelstart, 0, 100);
+		Assert.True(pixelsBeforeSecondSwipe > 100);
+		Assert.Empty(StandIn.caughtExceptions);
 	}
 }

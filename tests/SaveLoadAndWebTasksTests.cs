@@ -1,6 +1,6 @@
 using System;
 using System.IO;
-using System.Linq;
+using System.Runtime.CompilerServices;
 using System.Runtime.Serialization.Formatters.Binary;
 using UnityEngine;
 using Xunit;
@@ -80,10 +80,16 @@ public class SaveLoadAndWebTasksTests
 	public void StateChangedInPlay_isSaved_andFoundBackByTheNextStartOnTheSameFolder()
 	{
 		string data = TestData.NewFolder();
-		GameRun first = TestData.StartedGame(data);
-		Assert.True(File.Exists(Path.Combine(data, "gd.bytes")));
-		Assert.True(File.Exists(Path.Combine(data, "f_0.bytes")));
+		GameRun first = TestData.StartedGame(data, 0);
+		first.Play(TouchScript("tutorial_fly.txt"));    // BLUE 1 flown to the finish: a highscore, 1 flag
+		int highscore = first.main.players.player_array[0].f.k[0];
 		first.Play(@"
+			tap 0.70 0.05       # go ahead: the level overview, BLUE 2 in the centre
+			wait 200
+			tap 0.5 0.05        # BLUE 2 starts
+			wait 400            # the bird falls out of the bottom: GAME OVER saves the overview position
+			tap 0.5 0.38        # MENU
+			wait 200
 			tap 0.20 0.52       # options and credits
 			wait 90
 			tap 0.80 0.465      # sound ON -> OFF
@@ -94,20 +100,33 @@ public class SaveLoadAndWebTasksTests
 			wait 90");
 		first.End();
 		Assert.Empty(StandIn.caughtExceptions);
+		Assert.Equal(1, first.main.currentSpendableFlags);
 		Assert.False(first.main.soundIsEnabled);
 
-		// a new program on the same folder: the game's statics as before any start
-		new GameStaticsAttribute().Before(null);
+		// a new program on the same folder (StartedGame gives the game's statics as before any start)
 		GameRun second = TestData.StartedGame(data);
 		second.Play("tap 0.20 0.52\nwait 90");    // options and credits
 		second.End();
 		Main_Script_LandeVel main = second.main;
 		Assert.True(main.fileSaverAndLoader_forGameData.localGameDataFileExistedAtProgramStart_meaningIsNotFirstAppLaunchAfterInstall);
 		Assert.Equal(first.main.dateTime_ofFirstAppStart, main.dateTime_ofFirstAppStart);
+		Assert.Equal(first.main.currentSpendableCoins, main.currentSpendableCoins);
+		Assert.Equal(1, main.currentSpendableFlags);
+		Assert.Equal(main.fileSaverAndLoader_forGameData.spendableFlagCount_offsetForSubtractiveSaving - 1, main.gd.jf);
+		Assert.Equal(highscore, main.players.player_array[0].f.k[0]);
+		Assert.Contains(second.lines, line => line.Contains("text \"You\\n<size=48>" + highscore + "</size>\""));
+		Assert.True(Levels.levelTut1_hasBeenPlayed);
+		Assert.Equal(1f, main.current_leveloverviewPodiumPos_thatMarksCenterOfScreen);
 		Assert.False(main.soundIsEnabled);
 		Assert.False(Players.showIntroductionScreenForNewHumanOpponents);
 		Assert.Equal("OFF", main.myButtons.button_array[(int)MyButtons.Buttons.soundOption_state].optionalTextMesh_component.text);
 		Assert.Contains("NOT NOTIFYING", main.myButtons.button_array[(int)MyButtons.Buttons.option_introductionScreen_state].optionalTextMesh_component.text);
 		Assert.Empty(StandIn.caughtExceptions);
+	}
+
+	// a touch script of example/scripts/, found from this source file's place in the repository
+	static string TouchScript(string name, [CallerFilePath] string thisSourceFile = "")
+	{
+		return File.ReadAllText(Path.Combine(Path.GetDirectoryName(thisSourceFile), "..", "example", "scripts", name));
 	}
 }

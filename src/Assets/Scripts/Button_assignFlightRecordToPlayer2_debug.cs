@@ -1,10 +1,12 @@
 using UnityEngine;
 
 public class Button_assignFlightRecordToPlayer2_debug : MyButton {
+	protected int indexOfAIPlayer = 2;	//the buttons for AI players 3-6 are subclasses that set their own index and yPos
+	protected float yPos_ofLowLeftPos = 0.36f;
 
 	public override void Init () {
 		FetchMainScript(false);
-		lowLeftPos = new Vector2(0.9f, 0.36f);
+		lowLeftPos = new Vector2(0.9f, yPos_ofLowLeftPos);
 		topRightPos = lowLeftPos + new Vector2(0.05f, 0.05f);
 		trueMeansUICam1zPosIsUsed_falseMeansUICam2zPosIsUsed = false;
 		hasButtonImage = false;
@@ -31,7 +33,7 @@ public class Button_assignFlightRecordToPlayer2_debug : MyButton {
 		{
 			if (!main_script.useTestLevelAsAllLevelpacksFirstLevel) {
 				main_script.flightRecorder.
-				AssignCurrentFlightToAIPlayer_andSaveHisFlightRecordFileLocally_duringDev(2,
+				AssignCurrentFlightToAIPlayer_andSaveHisFlightRecordFileLocally_duringDev(indexOfAIPlayer,
 					main_script.scoreRecorders.
 					scoreRecorders_array_i0playsPreFlightLeader_thenIteratingPreFlightRanks_and_i5alwaysPlaysMainPlayersCurrentFlight[
 					main_script.indexOfScoreCourseSlot_equalsScoreRecorderSlot_thatRepresentsCurrentMainPlayerFlying

@@ -1,46 +1,7 @@
-using UnityEngine;
+public class Button_assignFlightRecordToPlayer5_debug : Button_assignFlightRecordToPlayer2_debug {
 
-public class Button_assignFlightRecordToPlayer5_debug : MyButton {
-
-	public override void Init () {
-		FetchMainScript(false);
-		lowLeftPos = new Vector2(0.9f, 0.18f);
-		topRightPos = lowLeftPos + new Vector2(0.05f, 0.05f);
-		trueMeansUICam1zPosIsUsed_falseMeansUICam2zPosIsUsed = false;
-		hasButtonImage = false;
-		hasRoundedButtonMesh = true;
-		roundedButtonMeshMaterial = main_script.stage.materials.roundedMesh_ofLeftButtons_inLevelFinishedScreen;
-		radiusForCornersOfRoundedButtonMesh = 0.001f;
-		hasTextmesh = true;
-		fontSize = 90;
-		textObjectSize = 0.0023f;
-		textContent = "Unlock for";
-		textColor = Color.red;
-		height_0to1_ofTextAnchor = 0.5f;
-		xPos_0to1_ofTextAnchor = 0.05f;
-		textAnchor = TextAnchor.MiddleCenter;
-		textAlignment = TextAlignment.Center;
-		base.Init();
-	}
-
-	public override void PerformOnClickAction (int fingerId_ofReportedTouch) {
-		bool useOnLiftForSimpleTouchesAlso = true;
-		if ((main_script.currentTouchCount != main_script.previousTouchCount &&
-			Main_Script_LandeVel.prepareForMobileBuild == useOnLiftForSimpleTouchesAlso) ||
-			Main_Script_LandeVel.prepareForMobileBuild == false)
-		{
-			if (!main_script.useTestLevelAsAllLevelpacksFirstLevel) {
-				main_script.flightRecorder.
-				AssignCurrentFlightToAIPlayer_andSaveHisFlightRecordFileLocally_duringDev(5,
-					main_script.scoreRecorders.
-					scoreRecorders_array_i0playsPreFlightLeader_thenIteratingPreFlightRanks_and_i5alwaysPlaysMainPlayersCurrentFlight[
-					main_script.indexOfScoreCourseSlot_equalsScoreRecorderSlot_thatRepresentsCurrentMainPlayerFlying
-					].
-					detailScoreRecord
-					);
-			} else {
-				DebugGraphs.LogError("It is not allowed to save ai-flight-records, when testLevels are used as levelpacks first level.");
-			}
-		}
+	public Button_assignFlightRecordToPlayer5_debug() {		//the button of AI player 2, with its own index and a lower yPos
+		indexOfAIPlayer = 5;
+		yPos_ofLowLeftPos = 0.18f;
 	}
 }

@@ -1,47 +1,9 @@
-using UnityEngine;
-
-public class Button_backFromEarnedCoinsSinceLastSession : MyButton {
-	//--- Properties ---
-	float sizeFactor_buttonToButtonSymbol = 0.8f;
-	//--- Methods ---
-	public override void Init() {
-		FetchMainScript(true);
-		//--- Top left corner of the earnedCoinsSinceLastSession screen, like the back button of the prompts ---
-		lowLeftPos = new Vector2	(	0.04f * main_script.yHeight_ofScreen, 
-										0.75f * main_script.yHeight_ofScreen
-									);
-		topRightPos = new Vector2	(	0.25f * main_script.yHeight_ofScreen, 
-										0.96f * main_script.yHeight_ofScreen
-									);
-		hasButtonImage = false;
-		hasRoundedButtonMesh = true;
-		roundedButtonMeshMaterial = main_script.stage.materials.buttonMesh_nonFadeable_nonOverlay_fittingSkySkinColor;
-		radiusForCornersOfRoundedButtonMesh = 0.006f;
-		hasAdditionalImage = true;
-		additionalImageMaterial = main_script.stage.materials.goBackArrowSymbol_fromBuyLevelsScreen;
-		Set_additionalImagesAndTextsSizeAndPosRelToNewlySet_lowLeftAndTopRightPos();
-		hasCustomZPos = true;
-		current_zPos = main_script.stage.zPos_earnedCoinsSinceLastSessionScreen_buttons_UICam8;
-		base.Init();
+//--- Top left corner of the earnedCoinsSinceLastSession screen, like the back button of the prompts ---
+public class Button_backFromEarnedCoinsSinceLastSession : Button_backFromUIScreen_topLeftArrow {
+	protected override float Get_zPos_ofThisScreensButtons() {
+		return main_script.stage.zPos_earnedCoinsSinceLastSessionScreen_buttons_UICam8;
 	}
-	//--- The arrow symbol follows the button when the screen moves it ---
-	public override void Set_additionalImagesAndTextsSizeAndPosRelToNewlySet_lowLeftAndTopRightPos() {
-		lowLeftPos_ofAdditionalImage = 0.5f * (lowLeftPos + topRightPos) + new Vector2(-sizeFactor_buttonToButtonSymbol *0.5f * (topRightPos.x - lowLeftPos.x), -sizeFactor_buttonToButtonSymbol *0.5f * (topRightPos.y - lowLeftPos.y));
-		topRightPos_ofAdditionalImage = 0.5f * (lowLeftPos + topRightPos) + new Vector2(sizeFactor_buttonToButtonSymbol *0.5f * (topRightPos.x - lowLeftPos.x), sizeFactor_buttonToButtonSymbol *0.5f * (topRightPos.y - lowLeftPos.y));
-	}
-	//--- Inherited from MyButton, called on touch down ---
-	public override void PerformOnClickAction(int fingerId_ofReportedTouch) {
-		if (!Main_Script_LandeVel.prepareForMobileBuild) {
-			main_script.ui_screens.Click_button_backFromEarnedCoinsSinceLastSession();
-		}
-	}
-	//--- Inherited from MyButton, called on touch lift ---
-	public override void PerformOnSingleTouchLiftAction(Vector2 swipeDistance_fromTouchDown_toLift) {
-		bool MUST_BE_TRUE = true;
-		if (MyMath.Abs(swipeDistance_fromTouchDown_toLift.x) < main_script.ui_screens.maxAllowedSwipeDistance_forButtonsInSwipeableViews_thatReactOnLiftInsteadOfTouchDown.x
-		    && MyMath.Abs(swipeDistance_fromTouchDown_toLift.y) < main_script.ui_screens.maxAllowedSwipeDistance_forButtonsInSwipeableViews_thatReactOnLiftInsteadOfTouchDown.y
-		    && Main_Script_LandeVel.prepareForMobileBuild == MUST_BE_TRUE) {
-			main_script.ui_screens.Click_button_backFromEarnedCoinsSinceLastSession();
-		}
+	protected override void Click_button_backFromThisScreen() {
+		main_script.ui_screens.Click_button_backFromEarnedCoinsSinceLastSession();
 	}
 }

@@ -2,15 +2,16 @@ using UnityEngine;
 
 public class Level_movingLines_skill27 : Level
 {
-    float speedFactor = 20f;        //upward speed of the balls in each line - kept at 8 times speedFactor2, so the gaps inside a line stay as wide as in skill22-25
-    float speedFactor2 = 2.5f;      //divides the horizPixel gaps between two spawns of a line
+    protected float speedFactor = 20f;        //upward speed of the balls in each line - kept at 8 times speedFactor2, so the gaps inside a line stay as wide as in skill22-25
+    protected float speedFactor2 = 2.5f;      //divides the horizPixel gaps between two spawns of a line
+    protected int horizXPixelsTillFinishingLine_ofThisLevel = 9200;     //skill30-34 (10 lines) fly further
 
 	public Level_movingLines_skill27() {		//constructor: executed when object instance of class is created
 	}
 
     override public void Init(int given_indexOfLevelpackThisLevelIsIn, int given_indexOfLevelInsideLevelpack)	//instead of constructor
     {
-        horizXPixelsTillFinishingLine = 9200;	//default = 4000
+        horizXPixelsTillFinishingLine = horizXPixelsTillFinishingLine_ofThisLevel;	//default = 4000
         levelContainsShooting = false;      //it's pattering
         base.Init(given_indexOfLevelpackThisLevelIsIn, given_indexOfLevelInsideLevelpack);
     }

@@ -48,6 +48,15 @@ public class SaveLoadAndWebTasksTests
 		Assert.False(main.ui_promt.Check_ifPromptIsActive());
 		Assert.True(Players.showIntroductionScreenForNewHumanOpponents);
 
+		// the next start loads the new opponent from his files
+		run.End();
+		GameRun next = TestData.StartedGame(data, 60);
+		Assert.Equal(8, next.main.numberOfPlayers);
+		Assert.Equal("Anna", next.main.players.player_array[7].facebookPlayerInfo.nameLimitedTo8Char);
+		Assert.Equal(main.players.player_array[7].f.k, next.main.players.player_array[7].f.k);
+		Assert.Empty(StandIn.caughtExceptions);
+		run = next; main = next.main;
+
 		main.playerCreaterDeleter.fbUserIDs_ofHumanOpponentPlayers_waitingToBeDeleted.Add("fb_anna");
 		run.RunFrames(120);
 		run.End();

@@ -319,7 +319,7 @@ public class Player : MonoBehaviour
 						main_script.aiFlightRecordsToFileSaverAndLoader.Load_ressourcedFlightRecords_toAIPlayers (indexOfThisPlayer);
 				}
 				if (indexOfThisPlayer > 6 && indexOfThisPlayer < main_script.numberOfPlayers) {
-			
+						main_script.fileSaverAndLoader_forNonAIPlayers.Load_locallySavedFlightRecordOfAPlayer (indexOfThisPlayer);
 				}
 		}
 
@@ -505,7 +505,9 @@ public class Player : MonoBehaviour
 
 		void Ggf_loadPlayerFacebookInfoFromLocalFile ()
 		{
-				if (indexOfThisPlayer < main_script.numberOfPlayers) {
+				if (indexOfThisPlayer < main_script.numberOfPlayers && main_script.fileSaverAndLoader_forNonAIPlayers.Check_ifFacebookPlayerInfoExistsInLocalFile (indexOfThisPlayer)) {
+						main_script.fileSaverAndLoader_forNonAIPlayers.Load_locallySavedFacebookInfoAndFotoOfAPlayer (indexOfThisPlayer);
+						facebookPlayerFoto_existedAtProgramStart = main_script.fileSaverAndLoader_forNonAIPlayers.Check_ifFacebookPlayerFotoExistsInLocalFile (indexOfThisPlayer);
 				}
 		}
 

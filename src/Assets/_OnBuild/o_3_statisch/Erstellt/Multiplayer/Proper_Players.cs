@@ -84,6 +84,7 @@ public class Players : MonoBehaviour
 				{player_array [i] = player_array_auslageForArrayExtention [i];}
 
 			main_script.gd.nop = main_script.numberOfPlayers;	main_script.fileSaverAndLoader_forGameData.Save_gd_toLocalFile (); //NOTICE: saving is needed, so that the array is correct, after next app start and load
+			main_script.fileSaverAndLoader_forNonAIPlayers.SaveCurrentFlightRecord_ofOnePlayer_toLocalFile (main_script.numberOfPlayers - 1);	main_script.fileSaverAndLoader_forNonAIPlayers.Save_facebookPlayerInfoAndFotoToLocalFiles (main_script.numberOfPlayers - 1); //so that Player.Init loads him after next app start
 
             main_script.achievementsAndLeaderboards.Ggf_reportAchievementFor_numberOfMultiplayerFriends (main_script.numberOfPlayers - index_thatMarksBeginningOfHumanOpponents);
 		}

@@ -71,7 +71,7 @@ public class OptionsSocialSharingTests
 		for (int i = 0; i < 1500 && run.main.ui_screens.activeUIScreenIndex == (int)UIScreens.Type.noneIsActive_meaningGameRuns; i++)
 			run.Play(run.main.stage.currentPlayerBirdPos_vector2.y < 0.28f ? "hold 0.86 0.12 2" : "wait 2");
 		Assert.Equal(UIScreens.Type.levelFinished, (UIScreens.Type)run.main.ui_screens.activeUIScreenIndex);
-		run.Play("wait 200");
+		run.Play("wait 350"); // the level finished animation reports at its end, later when opponents stand on the podium
 		run.End();
 
 		Assert.True(run.main.gd.ual);

@@ -244,7 +244,7 @@ public class UI_levelFinished : UIScreen {
 			main_script.myButtons.SetButtonActive(false, MyButtons.Buttons.toGpg_fromLevelOverview_touchAreaAssist);
 		}
 		//Show stage before effects disappear again (reaches cam2 only)
-		if (main_script.ui_screens.previousUIScreenIndex==(int)UIScreens.Type.resultDetailsAtLevelend) {
+		if (main_script.ui_screens.previousUIScreenIndex==(int)UIScreens.Type.resultDetailsAtLevelend || main_script.ui_screens.previousUIScreenIndex==(int)UIScreens.Type.buyLevels || main_script.ui_screens.previousUIScreenIndex==(int)UIScreens.Type.buyBirds) {
 			main_script.stage.scoreCourseMeshs.Set_offscreen();
 			main_script.ui_camera2_detailResultScreen.SetActive(true);
 			autoAnimWhenComingFromDetailResultView_isRunning = true;

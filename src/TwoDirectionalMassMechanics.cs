@@ -1,59 +1,41 @@
 using UnityEngine;
+// the two-axis twin of OneDirectionalMassMechanics: one of those per axis (force, damping and velocity act on each axis alone)
 public class TwoDirectionalMassMechanics{
-	Vector2 currentPos;
-	Vector2 forceForUpcomingIterationStep;
-	Vector2 currentAcc;
-	float mass;
-	Vector2 deltaVelocity;
-	Vector2 currentVelocity;
-	Vector2 deltaPos;
-	bool isVelocityDamped;
-	float velocityDampingStrength;
+	OneDirectionalMassMechanics xMechanics;
+	OneDirectionalMassMechanics yMechanics;
 
 	public TwoDirectionalMassMechanics(Vector2 initialPos, Vector2 initialVelocity, float given_mass, float given_velocityDampingStrength){
-		Reinit(initialPos, initialVelocity, given_mass, given_velocityDampingStrength);
+		xMechanics = new OneDirectionalMassMechanics(initialPos.x, initialVelocity.x, given_mass, given_velocityDampingStrength);
+		yMechanics = new OneDirectionalMassMechanics(initialPos.y, initialVelocity.y, given_mass, given_velocityDampingStrength);
 	}
 
 	public void Reinit(Vector2 initialPos, Vector2 initialVelocity, float given_mass, float given_velocityDampingStrength){
-		mass = given_mass;
-		currentVelocity = initialVelocity;
-		currentPos = initialPos;
-		forceForUpcomingIterationStep = Vector2.zero;
-		if(given_velocityDampingStrength != 0){
-			isVelocityDamped = true;
-			velocityDampingStrength = given_velocityDampingStrength;
-		} else {isVelocityDamped = false;}
+		xMechanics.Reinit(initialPos.x, initialVelocity.x, given_mass, given_velocityDampingStrength);
+		yMechanics.Reinit(initialPos.y, initialVelocity.y, given_mass, given_velocityDampingStrength);
 	}
 
 	public void AddForce(Vector2 addedForce){
-		forceForUpcomingIterationStep = forceForUpcomingIterationStep + addedForce;
+		xMechanics.AddForce(addedForce.x);
+		yMechanics.AddForce(addedForce.y);
 	}
 
 	public void IterateOneTimestep(){
-		GgfAddVelocityDampingForce();
-		currentAcc = forceForUpcomingIterationStep/mass;
-		deltaVelocity = currentAcc;
-		currentVelocity = currentVelocity + deltaVelocity;
-		deltaPos = currentVelocity;
-		currentPos = currentPos + deltaPos;
-		forceForUpcomingIterationStep = Vector2.zero;
-	}
-
-	void GgfAddVelocityDampingForce(){
-		if(isVelocityDamped){forceForUpcomingIterationStep = forceForUpcomingIterationStep - currentVelocity*velocityDampingStrength;}
+		xMechanics.IterateOneTimestep();
+		yMechanics.IterateOneTimestep();
 	}
 
 	// shifts the pos directly, without touching velocity and without being damped (e.g. to follow the sidescrolling world)
 	public void Add_posOffsetOnTheFly_nonAffectedByDamping(Vector2 posOffset){
-		currentPos = currentPos + posOffset;
+		xMechanics.SetPos(xMechanics.GetPos() + posOffset.x);
+		yMechanics.SetPos(yMechanics.GetPos() + posOffset.y);
 	}
 
 	public Vector2 GetPos(){
-		return currentPos;
+		return new Vector2(xMechanics.GetPos(), yMechanics.GetPos());
 	}
 
 	public Vector2 GetVelocity(){
-		return currentVelocity;
+		return new Vector2(xMechanics.GetVelocity(), yMechanics.GetVelocity());
 	}
 
 }  //end class  TwoDirectionalMassMechanics

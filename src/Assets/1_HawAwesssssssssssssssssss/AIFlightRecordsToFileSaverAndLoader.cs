@@ -3,28 +3,18 @@ using System;
 using UnityEngine;
 using System.IO;
 
+// the AI players' (2..6) flight records: loaded from the ones the game ships, saved the way the non-AI players' records are
 public class AIFlightRecordsToFileSaverAndLoader 
 {
-	#region variables
-		System.Runtime.Serialization.Formatters.Binary.BinaryFormatter binaryFormatter_save_flightRecord;
-			System.Runtime.Serialization.Formatters.Binary.BinaryFormatter binaryFormatter_load_flightRecord;
-			System.IO.FileStream fileStream_save_flightRecord;
-			System.IO.FileStream fileStream_load_flightRecord;
+	#region scriptHolder
+		private GameObject scriptHolder;
 
-		#region scriptHolder
-			private GameObject scriptHolder;
-
-				private Main_Script_LandeVel main_script;
-		#endregion
+			private Main_Script_LandeVel main_script;
 	#endregion
 
 
 	public AIFlightRecordsToFileSaverAndLoader ()
 	{
-		binaryFormatter_save_flightRecord = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
-		binaryFormatter_load_flightRecord = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
-
-
 		#region find scriptHolder gameObject
 			scriptHolder = GameObject.Find("scriptHolder");
 
@@ -36,13 +26,8 @@ public class AIFlightRecordsToFileSaverAndLoader
 	// the shipped original flight record of an AI player (2..6), from AI_flightRecords_original
 	public void Load_ressourcedFlightRecords_toAIPlayers (int indexOfConcernedAIPlayer)
 	{
-		fileStream_load_flightRecord = File.Open(main_script.ai_flightRecords_original.folderOfRessourcedFlightRecords + "/" + main_script.players.player_array[indexOfConcernedAIPlayer].flightRecord_fileName + ".bytes", FileMode.Open, FileAccess.Read);
-
-
-		main_script.players.player_array[indexOfConcernedAIPlayer].f = (F) binaryFormatter_load_flightRecord.Deserialize(fileStream_load_flightRecord);
-
-
-		fileStream_load_flightRecord.Close();
+		main_script.players.player_array[indexOfConcernedAIPlayer].f = main_script.fileSaverAndLoader_forNonAIPlayers.Get_flightRecord_fromByteArray(
+			File.ReadAllBytes(main_script.ai_flightRecords_original.folderOfRessourcedFlightRecords + "/" + main_script.players.player_array[indexOfConcernedAIPlayer].flightRecord_fileName + ".bytes"));
 
 		DebugGraphs.Log("Loaded ressourced flightRecord for AI-player "+indexOfConcernedAIPlayer+".");
 	}
@@ -50,13 +35,6 @@ public class AIFlightRecordsToFileSaverAndLoader
 	// during development: writes an AI player's flight record under persistentDataPath; copy it to AI_flightRecords_original to ship it
 	public void SaveCurrentFlightRecord_ofOneAIPlayer_toFile (int indexOfConcernedAIPlayer)
 	{
-		fileStream_save_flightRecord = System.IO.File.Create(Application.persistentDataPath + "/" + main_script.players.player_array[indexOfConcernedAIPlayer].flightRecord_fileName + ".bytes");
-
-
-		binaryFormatter_save_flightRecord.Serialize(fileStream_save_flightRecord, main_script.players.player_array[indexOfConcernedAIPlayer].f);
-
-		fileStream_save_flightRecord.Close();
-
-		DebugGraphs.Log("Saved flightRecord for AI-player "+indexOfConcernedAIPlayer+" to local file.");
+		main_script.fileSaverAndLoader_forNonAIPlayers.SaveCurrentFlightRecord_ofOnePlayer_toLocalFile(indexOfConcernedAIPlayer);
 	}
 }

@@ -367,7 +367,6 @@ public class Stage : MonoBehaviour {
 		shaders = scriptHolder.GetComponent<Shaders>();
 		materials_prefabs = scriptHolder.GetComponent<Materials_prefabs>();
 		images = scriptHolder.GetComponent<Images>();
-		images.Init();
 
 		// materials are instantiated from materials_prefabs and get the images
 		materials = scriptHolder.AddComponent<Materials>();
@@ -449,11 +448,7 @@ public class Stage : MonoBehaviour {
 
 	void Init_formationSpawners() {
 
-		whiteBall_formationSpawners_array = new FormationSpawner[10];
-		for (int i = 0; i < whiteBall_formationSpawners_array.Length; i++) {
-			whiteBall_formationSpawners_array[i] = scriptHolder.AddComponent<FormationSpawner>();
-			whiteBall_formationSpawners_array[i].Init(main_script.standardExtentOfBalls);
-		}
+		whiteBall_formationSpawners_array = Create_formationSpawners(10, main_script.standardExtentOfBalls);
 		whiteBall_formationSpawnerNo1 = whiteBall_formationSpawners_array[0];
 		whiteBall_formationSpawnerNo2 = whiteBall_formationSpawners_array[1];
 		whiteBall_formationSpawnerNo3 = whiteBall_formationSpawners_array[2];
@@ -465,18 +460,22 @@ public class Stage : MonoBehaviour {
 		whiteBall_formationSpawnerNo9 = whiteBall_formationSpawners_array[8];
 		whiteBall_formationSpawnerNo10 = whiteBall_formationSpawners_array[9];
 
-		glassBall_formationSpawners_array = new FormationSpawner[4];
-		for (int i = 0; i < glassBall_formationSpawners_array.Length; i++) {
-			glassBall_formationSpawners_array[i] = scriptHolder.AddComponent<FormationSpawner>();
-			glassBall_formationSpawners_array[i].Init(main_script.standardExtentOfBalls);
-		}
+		glassBall_formationSpawners_array = Create_formationSpawners(4, main_script.standardExtentOfBalls);
 		glassBall_formationSpawnerNo1 = glassBall_formationSpawners_array[0];
 		glassBall_formationSpawnerNo2 = glassBall_formationSpawners_array[1];
 		glassBall_formationSpawnerNo3 = glassBall_formationSpawners_array[2];
 		glassBall_formationSpawnerNo4 = glassBall_formationSpawners_array[3];
 
-		bigSizeWhiteBall_formationSpawner = scriptHolder.AddComponent<FormationSpawner>();
-		bigSizeWhiteBall_formationSpawner.Init(bigSizeFactor_forFlyingObjects * main_script.standardExtentOfBalls);
+		bigSizeWhiteBall_formationSpawner = Create_formationSpawners(1, bigSizeFactor_forFlyingObjects * main_script.standardExtentOfBalls)[0];
+	}
+
+	FormationSpawner[] Create_formationSpawners(int numberOfSpawners, float extentOfSpawnedObjects) {
+		FormationSpawner[] formationSpawners = new FormationSpawner[numberOfSpawners];
+		for (int i = 0; i < numberOfSpawners; i++) {
+			formationSpawners[i] = scriptHolder.AddComponent<FormationSpawner>();
+			formationSpawners[i].Init(extentOfSpawnedObjects);
+		}
+		return formationSpawners;
 	}
 
 

@@ -142,16 +142,13 @@ public class BuyLevelsAndBirdsTests
 
 
 	// a data folder whose gd.bytes holds the given coins and flags, written by the game's own saver
-	public static string DataFolderWithSaved(int coins, int flags)
+	static string DataFolderWithSaved(int coins, int flags)
 	{
-		string data = TestData.NewFolder();
-		GameRun run = TestData.StartedGame(data, 30);
-		run.main.currentSpendableCoins = coins;
-		run.main.currentSpendableFlags = flags;
-		run.main.fileSaverAndLoader_forGameData.Convert_currentSpendableCoinCount_andWriteItTo_gd();
-		run.main.fileSaverAndLoader_forGameData.Convert_currentSpendableFlagCount_andWriteItTo_gd();
-		run.main.fileSaverAndLoader_forGameData.Save_gd_toLocalFile();
-		run.End();
-		return data;
+		return TestData.FolderWithSavedGame(main => {
+			main.currentSpendableCoins = coins;
+			main.currentSpendableFlags = flags;
+			main.fileSaverAndLoader_forGameData.Convert_currentSpendableCoinCount_andWriteItTo_gd();
+			main.fileSaverAndLoader_forGameData.Convert_currentSpendableFlagCount_andWriteItTo_gd();
+		});
 	}
 }

@@ -1,5 +1,4 @@
 using System;
-using System.IO;
 using System.Linq;
 using Xunit;
 
@@ -14,7 +13,7 @@ public class FinishLevelResultsOpponentsTests
 	{
 		string data = TestData.NewFolder();
 		GameRun run = new GameRun(data);
-		run.Play(Script("finish_level"));
+		run.Play(TestData.ExampleScript("finish_level.txt"));
 		run.End();
 
 		Level level = run.main.stage.levels.Get_LevelByLevelpackIndependentLevelIndex(0);
@@ -45,7 +44,7 @@ public class FinishLevelResultsOpponentsTests
 	public void DetailResults_fillTheTableFromTheScoreRecorders_sideScroll_explainAScoreType_andGoBack()
 	{
 		GameRun run = new GameRun(TestData.NewFolder());
-		run.Play(Script("finish_level_details"));
+		run.Play(TestData.ExampleScript("finish_level_details.txt"));
 		run.End();
 
 		DetailResultTable table = run.main.ui_screens.detailResultTable;
@@ -69,7 +68,7 @@ public class FinishLevelResultsOpponentsTests
 	public void ASecondFlight_thatBeatsTwoOpponents_movesThePlayerUpTwoRanks()
 	{
 		GameRun run = new GameRun(TestData.NewFolder());
-		run.Play(Script("finish_level_opponents"));
+		run.Play(TestData.ExampleScript("finish_level_opponents.txt"));
 		run.End();
 
 		Level level = run.main.stage.levels.Get_LevelByLevelpackIndependentLevelIndex(0);
@@ -115,7 +114,7 @@ public class FinishLevelResultsOpponentsTests
 		string data = TestData.NewFolder();
 		GameRun run = new GameRun(data);
 		// the first flight of finish_level_opponents.txt: one collision with a white ball (-5), till its files are saved
-		string script = Script("finish_level_opponents");
+		string script = TestData.ExampleScript("finish_level_opponents.txt");
 		run.Play(script.Substring(0, script.IndexOf("tap 0.7 0.05")));
 		run.End();
 		Assert.Equal(-5, run.main.players.player_array[0].currentLevelsCurrentScore);
@@ -147,17 +146,5 @@ public class FinishLevelResultsOpponentsTests
 		// all levels of the first levelpack, for each of the five
 		Assert.True(flownLevels >= 5 * 7, "flown levels in the AI records: " + flownLevels);
 		Assert.Empty(UnityEngine.StandIn.caughtExceptions);
-	}
-
-	// the touch scripts the example plays, from example/scripts of the repository (above the test build, or beside this source file)
-	static string Script(string name, [System.Runtime.CompilerServices.CallerFilePath] string thisSourceFile = "")
-	{
-		foreach (string start in new[] { AppContext.BaseDirectory, Path.GetDirectoryName(thisSourceFile) }) {
-			for (DirectoryInfo folder = new DirectoryInfo(start); folder != null; folder = folder.Parent) {
-				string file = Path.Combine(folder.FullName, "example", "scripts", name + ".txt");
-				if (File.Exists(file)) return File.ReadAllText(file);
-			}
-		}
-		throw new FileNotFoundException("example/scripts/" + name + ".txt not found");
 	}
 }

@@ -20,7 +20,7 @@ public class FlyShootScoreTests
 	[Fact]
 	public void TapOnBlue4sPodium_startsIt_flyingAndOneShotIntoAWhiteBall_scoreAboveZero()
 	{
-		GameRun run = TestData.StartedGame(DataFolder_ofAPlayerWhoFinishedTheTutorials());
+		GameRun run = TestData.StartedGame(TestData.FolderOfAPlayerWhoFinishedTheTutorials());
 		run.Play(scrollToBlue4_andTapItsPlayButton);
 		Main_Script_LandeVel main = run.main;
 		Assert.Contains(run.lines, line => line.Contains("text \"PLAY     BLUE 4\""));
@@ -53,7 +53,7 @@ public class FlyShootScoreTests
 	[Fact]
 	public void FlyAndShootButtons_areHitOnlyInsideTheirRectangles()
 	{
-		GameRun run = TestData.StartedGame(DataFolder_ofAPlayerWhoFinishedTheTutorials());
+		GameRun run = TestData.StartedGame(TestData.FolderOfAPlayerWhoFinishedTheTutorials());
 		run.Play(scrollToBlue4_andTapItsPlayButton);
 		MyButton flyButton = run.main.myButtons.button_array[(int)MyButtons.Buttons.flyUpwardIngame];
 		MyButton shootButton = run.main.myButtons.button_array[(int)MyButtons.Buttons.shootIngame];
@@ -82,7 +82,7 @@ public class FlyShootScoreTests
 	[Fact]
 	public void PerHorizPixel_gravityPullsTheBirdDown_andHoldingTheFlyButtonAddsTheUpwardForce()
 	{
-		GameRun run = TestData.StartedGame(DataFolder_ofAPlayerWhoFinishedTheTutorials());
+		GameRun run = TestData.StartedGame(TestData.FolderOfAPlayerWhoFinishedTheTutorials());
 		run.Play(scrollToBlue4_andTapItsPlayButton);
 		Main_Script_LandeVel main = run.main;
 		run.Play("wait 50");
@@ -101,17 +101,5 @@ public class FlyShootScoreTests
 		Assert.True(main.yPixel_analog_diff_during_current_pixeldraw > speed);
 		Assert.Empty(StandIn.caughtExceptions);
 		run.End();
-	}
-
-	// a returning player: the three tutorials were finished and saved in gd.bytes, so all levels of the first pack can be started
-	static string DataFolder_ofAPlayerWhoFinishedTheTutorials()
-	{
-		string data = TestData.NewFolder();
-		GameRun first = new GameRun(data);
-		first.RunFrames(30);
-		first.main.gd.tut1 = first.main.gd.tut2 = first.main.gd.tut3 = true;
-		first.main.fileSaverAndLoader_forGameData.Save_gd_toLocalFile();
-		first.End();
-		return data;
 	}
 }

@@ -59,11 +59,7 @@ public class GameOverPauseRestartTests
 	public void QuickRestartSwipe_afterTheTutorials_firstOpensTheExplanation_thenRestartsTheLevel()
 	{
 		// the save of a player who has finished the three tutorials
-		string data = TestData.NewFolder();
-		GameRun first = TestData.StartedGame(data, 30);
-		first.main.gd.tut1 = first.main.gd.tut2 = first.main.gd.tut3 = true;
-		first.main.fileSaverAndLoader_forGameData.Save_gd_toLocalFile();
-		first.End();
+		string data = TestData.FolderOfAPlayerWhoFinishedTheTutorials();
 
 		const string swipe = "swipe 0.9 0.3 0.6 0.3 10\n";
 		GameRun run = TestData.StartedGame(data);

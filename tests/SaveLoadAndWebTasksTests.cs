@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using System.Runtime.CompilerServices;
 using System.Runtime.Serialization.Formatters.Binary;
 using UnityEngine;
 using Xunit;
@@ -90,7 +89,7 @@ public class SaveLoadAndWebTasksTests
 	{
 		string data = TestData.NewFolder();
 		GameRun first = TestData.StartedGame(data, 0);
-		first.Play(TouchScript("tutorial_fly.txt"));    // BLUE 1 flown to the finish: a highscore, 1 flag
+		first.Play(TestData.ExampleScript("tutorial_fly.txt"));    // BLUE 1 flown to the finish: a highscore, 1 flag
 		int highscore = first.main.players.player_array[0].f.k[0];
 		first.Play(@"
 			tap 0.70 0.05       # go ahead: the level overview, BLUE 2 in the centre
@@ -131,11 +130,5 @@ public class SaveLoadAndWebTasksTests
 		Assert.Equal("OFF", main.myButtons.button_array[(int)MyButtons.Buttons.soundOption_state].optionalTextMesh_component.text);
 		Assert.Contains("NOT NOTIFYING", main.myButtons.button_array[(int)MyButtons.Buttons.option_introductionScreen_state].optionalTextMesh_component.text);
 		Assert.Empty(StandIn.caughtExceptions);
-	}
-
-	// a touch script of example/scripts/, found from this source file's place in the repository
-	static string TouchScript(string name, [CallerFilePath] string thisSourceFile = "")
-	{
-		return File.ReadAllText(Path.Combine(Path.GetDirectoryName(thisSourceFile), "..", "example", "scripts", name));
 	}
 }

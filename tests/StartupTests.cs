@@ -45,6 +45,38 @@ public static class TestData
 	}
 
 
+	// a data folder whose gd.bytes a first start changed and saved with the game's own saver
+	public static string FolderWithSavedGame(System.Action<Main_Script_LandeVel> change)
+	{
+		string data = NewFolder();
+		GameRun first = StartedGame(data, 30);
+		change(first.main);
+		first.main.fileSaverAndLoader_forGameData.Save_gd_toLocalFile();
+		first.End();
+		return data;
+	}
+
+	// a returning player: the three tutorials were finished, so all levels of the first pack can be started
+	public static string FolderOfAPlayerWhoFinishedTheTutorials(float levelOverviewOn = 0f)
+	{
+		return FolderWithSavedGame(main => {
+			main.gd.tut1 = main.gd.tut2 = main.gd.tut3 = true;
+			main.gd.pol = levelOverviewOn;
+		});
+	}
+
+	// a touch script the example plays, from example/scripts of the repository (above the test build, or beside this source file)
+	public static string ExampleScript(string fileName, [System.Runtime.CompilerServices.CallerFilePath] string thisSourceFile = "")
+	{
+		foreach (string start in new[] { System.AppContext.BaseDirectory, Path.GetDirectoryName(thisSourceFile) }) {
+			for (DirectoryInfo folder = new DirectoryInfo(start); folder != null; folder = folder.Parent) {
+				string file = Path.Combine(folder.FullName, "example", "scripts", fileName);
+				if (File.Exists(file)) return File.ReadAllText(file);
+			}
+		}
+		throw new FileNotFoundException("example/scripts/" + fileName + " not found");
+	}
+
 	public static string NewFolder()
 	{
 		string folder = Path.Combine(Path.GetTempPath(), "sunbirds_test_" + System.Guid.NewGuid().ToString("N"));

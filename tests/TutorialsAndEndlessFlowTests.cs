@@ -1,5 +1,3 @@
-using System.IO;
-using System.Runtime.CompilerServices;
 using UnityEngine;
 using Xunit;
 
@@ -13,7 +11,7 @@ public class TutorialsAndEndlessFlowTests
 	{
 		string data = TestData.NewFolder();
 		GameRun run = new GameRun(data);
-		run.Play(ExampleScript("tutorial_fly.txt"));
+		run.Play(TestData.ExampleScript("tutorial_fly.txt"));
 		run.End();
 
 		Assert.Equal(UIScreens.Type.levelFinished, (UIScreens.Type)run.main.ui_screens.activeUIScreenIndex);
@@ -39,7 +37,7 @@ public class TutorialsAndEndlessFlowTests
 	[Fact]
 	public void BulletLossExplanation_interruptsTheFlightInBlue7_okReturnsToTheSameFlight()
 	{
-		GameRun run = TestData.StartedGame(DataFolder_ofAPlayerWhoFinishedTheTutorials(levelOverviewOn: 6));
+		GameRun run = TestData.StartedGame(TestData.FolderOfAPlayerWhoFinishedTheTutorials(levelOverviewOn: 6));
 		run.Play("tap 0.5 0.05 \n wait 30 \n hold 0.8 0.2 34 \n wait 92 \n hold 0.8 0.2 11");	// BLUE 7, flown past 1200 pixels
 		Main_Script_LandeVel main = run.main;
 		Assert.Equal(6, main.stage.levels.currentlyPlayed_levelpackIndependentLevelIndex);
@@ -83,23 +81,5 @@ public class TutorialsAndEndlessFlowTests
 		second.End();
 		Assert.Equal(metres, second.main.gd.efm);
 		Assert.Empty(StandIn.caughtExceptions);
-	}
-
-
-	static string DataFolder_ofAPlayerWhoFinishedTheTutorials(int levelOverviewOn)
-	{
-		string data = TestData.NewFolder();
-		GameRun first = TestData.StartedGame(data, 30);
-		first.main.gd.tut1 = first.main.gd.tut2 = first.main.gd.tut3 = true;
-		first.main.gd.pol = levelOverviewOn;
-		first.main.fileSaverAndLoader_forGameData.Save_gd_toLocalFile();
-		first.End();
-		return data;
-	}
-
-	// the touch scripts the example plays, in example/scripts beside this file's folder
-	static string ExampleScript(string name, [CallerFilePath] string thisFile = "")
-	{
-		return File.ReadAllText(Path.Combine(Path.GetDirectoryName(thisFile), "..", "example", "scripts", name));
 	}
 }

@@ -544,6 +544,12 @@ public class UI_earnCoinsForNothing : UIScreen {
 
 		main_script.myButtons.SetText("Maybe later", MyButtons.Buttons.backFromEarnCoinsForFree);
 
+		Color secondaryColor = main_script.stage.levels.levelpackArray[main_script.stage.skySkin_currentlyDisplayedInLevelOverview_expressedAsLevelpackIndexes].gameInteruptingButtons_secondaryColor;
+		main_script.myButtons.UpdateTextColor(secondaryColor, MyButtons.Buttons.explanationText_inEarnCoinsForFreeScreen);
+		main_script.myButtons.Update2ndTextColor(secondaryColor, MyButtons.Buttons.explanationText_inEarnCoinsForFreeScreen);
+		main_script.myButtons.UpdateTextColor(secondaryColor, MyButtons.Buttons.invite_fbFriends_fromEarnCoins);
+		main_script.myButtons.UpdateTextColor(secondaryColor, MyButtons.Buttons.backFromEarnCoinsForFree);
+
 		Set_allScreenElementsVisible(true);
 		Set_interactibility_ofButtonsInScreen(false);
 

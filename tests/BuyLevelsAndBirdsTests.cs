@@ -60,6 +60,25 @@ public class BuyLevelsAndBirdsTests
 	}
 
 	[Fact]
+	public void EarnCoinsScreens_showTheirExplanationAndButtonTexts()
+	{
+		GameRun run = TestData.StartedGame();
+		run.Play(openBuyLevels + @"
+			tap 0.22 0.48                 # ""get free coins"" -> earnCoinsForNothing
+			wait 200
+			tap 0.68 0.41                 # ""Maybe later"" -> earnCoinsForRanksExplanation
+			wait 60");
+		run.End();
+
+		Assert.Equal(UIScreens.Type.earnCoinsForRanksExplanation, (UIScreens.Type)run.main.ui_screens.activeUIScreenIndex);
+		Assert.Contains(run.lines, line => line.Contains("text \"Earn coins for\\ndoing nothing.\""));
+		Assert.Contains(run.lines, line => line.Contains("text \"Ok, let's invite my friends\""));
+		Assert.Contains(run.lines, line => line.Contains("text \"Maybe later\""));
+		Assert.Contains(run.lines, line => line.Contains("text \"You get one coin for every\\nrank that you climb."));
+		Assert.Empty(StandIn.caughtExceptions);
+	}
+
+	[Fact]
 	public void BuyLevelpackWithMoney_whenTheTestsStoreAnswersPaid_unlocksThePackWithoutTakingCoins()
 	{
 		GameRun run = TestData.StartedGame();

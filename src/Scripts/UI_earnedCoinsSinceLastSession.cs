@@ -168,6 +168,11 @@ public override void OpenScreen () {
 
 ////////////////
 main_script.stage.GgfChangeAllInGameGraphicsToCurrentSkySkin();
+Color secondaryColor = main_script.stage.levels.levelpackArray[main_script.stage.skySkin_currentlyDisplayedInLevelOverview_expressedAsLevelpackIndexes].gameInteruptingButtons_secondaryColor;
+main_script.myButtons.UpdateTextColor(secondaryColor, MyButtons.Buttons.explanationText_inEarnedCoinsSinceLastSessionScreen);
+main_script.myButtons.Update2ndTextColor(secondaryColor, MyButtons.Buttons.explanationText_inEarnedCoinsSinceLastSessionScreen);
+main_script.myButtons.UpdateTextColor(secondaryColor, MyButtons.Buttons.explanationText_inEarnedCoinsSinceLastSessionScreen_assist);
+main_script.myButtons.Update2ndTextColor(secondaryColor, MyButtons.Buttons.explanationText_inEarnedCoinsSinceLastSessionScreen_assist);
 
 ////////////////
 Set_animObjectsToDefinedState();

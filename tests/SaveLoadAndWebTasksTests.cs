@@ -21,12 +21,17 @@ public class SaveLoadAndWebTasksTests
 		Main_Script_LandeVel main = run.main;
 		Assert.True(Players.showIntroductionScreenForNewHumanOpponents);
 
-		// nothing in the code adds candidates (the friend download that did is not in the scripts): the test puts one in the list
-		FriendCandidate candidate = new FriendCandidate("fb_anna", "Anna", "Berg");
-		candidate.playfabID = "pf_anna";
-		candidate.flightRecord = main.flightRecorder.Get_aFlightRecordWith_onlyZeros_orWithOnlyNoFlightYetPlaceholders(true);
-		candidate.formatedProfileFoto = new Texture2D(128, 128);
-		main.playerCreaterDeleter.friendCandidates_waitingForDownloads_andThenBeAddedAsPlayer.Add(candidate);
+		// nothing in the code adds candidates (the friend download that did is not in the scripts): the test puts them in the list
+		void AddCandidate(string name, short scoreOfFirstLevel)
+		{
+			FriendCandidate candidate = new FriendCandidate("fb_" + name, name, "Berg");
+			candidate.playfabID = "pf_" + name;
+			candidate.flightRecord = main.flightRecorder.Get_aFlightRecordWith_onlyZeros_orWithOnlyNoFlightYetPlaceholders(true);
+			candidate.flightRecord.k[0] = scoreOfFirstLevel;
+			candidate.formatedProfileFoto = new Texture2D(128, 128);
+			main.playerCreaterDeleter.friendCandidates_waitingForDownloads_andThenBeAddedAsPlayer.Add(candidate);
+		}
+		AddCandidate("Anna", 0);
 		run.RunFrames(60);
 		Assert.True(main.playerCreaterDeleter.playerCreationProcess_isCurrentlyRunning);
 
@@ -56,11 +61,22 @@ public class SaveLoadAndWebTasksTests
 		Assert.Empty(StandIn.caughtExceptions);
 		run = next; main = next.main;
 
-		main.playerCreaterDeleter.fbUserIDs_ofHumanOpponentPlayers_waitingToBeDeleted.Add("fb_anna");
+		// a second opponent, then the first is deleted: the next start loads the second under index 7
+		AddCandidate("Ben", 55);
+		main.playerCreaterDeleter.Convert_currentCandidate_toPlayer();
+		Assert.Equal(9, main.numberOfPlayers);
+		main.playerCreaterDeleter.fbUserIDs_ofHumanOpponentPlayers_waitingToBeDeleted.Add("fb_Anna");
 		run.RunFrames(120);
 		run.End();
-		Assert.Equal(7, main.numberOfPlayers);
-		Assert.Equal(7, SavedGd(data).nop);
+		Assert.Equal(8, main.numberOfPlayers);
+		Assert.Equal(8, SavedGd(data).nop);
+		Assert.Empty(StandIn.caughtExceptions);
+
+		GameRun afterDeletion = TestData.StartedGame(data, 60);
+		afterDeletion.End();
+		Assert.Equal(8, afterDeletion.main.numberOfPlayers);
+		Assert.Equal("Ben", afterDeletion.main.players.player_array[7].facebookPlayerInfo.nameLimitedTo8Char);
+		Assert.Equal(55, afterDeletion.main.players.player_array[7].f.k[0]);
 		Assert.Empty(StandIn.caughtExceptions);
 	}
 

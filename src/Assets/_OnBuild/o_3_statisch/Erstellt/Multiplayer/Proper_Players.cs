@@ -143,6 +143,11 @@ public class Players : MonoBehaviour
 			player_array = new Player[main_script.numberOfPlayers];		
 			for (int i = 0; i < main_script.numberOfPlayers; i ++)
 				{player_array [i] = player_array_auslageForArrayShortening [i];}
+			for (int i = indexOfPlayerToDelete; i < main_script.numberOfPlayers; i ++) //each moved opponent is saved under his new index, so that Player.Init loads him after next app start
+			{
+				player_array [i].flightRecord_fileName = "f_" + i;	player_array [i].facebookPlayerInfo_fileName = "i_" + i;	player_array [i].profileFoto_fileName = "pf_" + i;
+				main_script.fileSaverAndLoader_forNonAIPlayers.SaveCurrentFlightRecord_ofOnePlayer_toLocalFile (i);	main_script.fileSaverAndLoader_forNonAIPlayers.Save_facebookPlayerInfoAndFotoToLocalFiles (i);
+			}
 
 			main_script.gd.nop = main_script.numberOfPlayers;
 			main_script.fileSaverAndLoader_forGameData.Save_gd_toLocalFile ();

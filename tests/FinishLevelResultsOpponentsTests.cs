@@ -30,14 +30,23 @@ public class FinishLevelResultsOpponentsTests
 		Assert.Equal(0, player.Get_highScores_perLevel_array_array(0, 0));
 		Assert.Contains(run.lines, line => line.Contains("file written f_0.bytes"));
 		Assert.Contains(run.lines, line => line.Contains("text \"You\\n<size=48>0</size>\""));
+		Assert.True(Levels.levelTut1_hasBeenPlayed);
+		Assert.False(Levels.levelTut2_hasBeenPlayed);
 		Assert.Empty(UnityEngine.StandIn.caughtExceptions);
 
-		GameRun second = new GameRun(data);
-		second.RunFrames(30);
+		// a new start reads the highscore, coins, flags and the fly tutorial's flag: BLUE 2 can be played, BLUE 3 waits for the shooting tutorial
+		GameRun second = TestData.StartedGame(data, 30);
 		second.End();
 		Assert.Equal(0, second.main.players.player_array[0].Get_highScores_perLevel_array_array(0, 0));
 		Assert.Equal((5, 1), (second.main.currentSpendableCoins, second.main.currentSpendableFlags));
 		Assert.Equal(0, second.main.stage.levels.Get_LevelByLevelpackIndependentLevelIndex(0).currentPodiumRankOfMainPlayer_0meansLeader);
+		Level blue2 = second.main.stage.levels.levelpackArray[0].levelsArray[1];
+		Level blue3 = second.main.stage.levels.levelpackArray[0].levelsArray[2];
+		Assert.True(second.main.gd.tut1);
+		Assert.False(second.main.gd.tut2);
+		Assert.Equal(blue2.text_playLevel_forLeveloverviewPodiumButton, blue2.text_currentTextForPodiumButton);
+		Assert.Equal(Levels.text_playTut2ToUnlock, blue3.text_currentTextForPodiumButton);
+		Assert.Empty(UnityEngine.StandIn.caughtExceptions);
 	}
 
 	[Fact]

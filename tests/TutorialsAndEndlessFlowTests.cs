@@ -1,39 +1,11 @@
 using UnityEngine;
 using Xunit;
 
-// Tutorials and interrupting explanations (issue 14): Levelpack0's fly tutorial sets Levels.levelTut1_hasBeenPlayed / gd.tut1,
+// Tutorials and interrupting explanations (issue 14; finishing the fly tutorial is FinishLevelResultsOpponentsTests' first test):
 // the bullet-loss explanation of BLUE 7 interrupts the flight and returns to it.
 // Endless flow mode (issue 13): Button_selectModes_touchAssist, Level_endlessFlight counts metres, gd.efm saved on game over.
 public class TutorialsAndEndlessFlowTests
 {
-	[Fact]
-	public void FlyTutorial_finishedFromAFirstStart_setsTut1_andSavesIt()
-	{
-		string data = TestData.NewFolder();
-		GameRun run = new GameRun(data);
-		run.Play(TestData.ExampleScript("tutorial_fly.txt"));
-		run.End();
-
-		Assert.Equal(UIScreens.Type.levelFinished, (UIScreens.Type)run.main.ui_screens.activeUIScreenIndex);
-		Assert.Equal(0, run.main.stage.levels.currentlyPlayed_levelpackIndependentLevelIndex);
-		Assert.True(Levels.levelTut1_hasBeenPlayed);
-		Assert.False(Levels.levelTut2_hasBeenPlayed);
-		Assert.True(run.main.gd.tut1);
-		Assert.Contains(run.lines, line => line.Contains("file written gd.bytes"));
-		Assert.Empty(StandIn.caughtExceptions);
-
-		// a new start reads the flag from gd.bytes: BLUE 2 can be played, BLUE 3 waits for it
-		GameRun second = TestData.StartedGame(data, 30);
-		second.End();
-		Level blue2 = second.main.stage.levels.levelpackArray[0].levelsArray[1];
-		Level blue3 = second.main.stage.levels.levelpackArray[0].levelsArray[2];
-		Assert.True(second.main.gd.tut1);
-		Assert.False(second.main.gd.tut2);
-		Assert.Equal(blue2.text_playLevel_forLeveloverviewPodiumButton, blue2.text_currentTextForPodiumButton);
-		Assert.Equal(Levels.text_playTut2ToUnlock, blue3.text_currentTextForPodiumButton);
-		Assert.Empty(StandIn.caughtExceptions);
-	}
-
 	[Fact]
 	public void BulletLossExplanation_interruptsTheFlightInBlue7_okReturnsToTheSameFlight()
 	{

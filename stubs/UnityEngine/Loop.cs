@@ -116,7 +116,6 @@ namespace UnityEngine
 			RenderTexture.active = null;
 			Resources.StandIn_reset ();
 			Social.StandIn_reset ();
-			AndroidJavaObject.StandIn_reset ();
 			AndroidPermissionsManager.StandIn_reset ();
 			UnityEngine.Purchasing.StandInStore.StandIn_reset ();
 		}

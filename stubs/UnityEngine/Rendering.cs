@@ -171,8 +171,6 @@ namespace UnityEngine
 		public void SetFloat (string name, float value) { floats[name] = value; }
 		public void SetColor (string name, Color value) { colors[name] = value; }
 
-		// Read by tests and the example.
-		internal float GetFloat (string name) { return floats.TryGetValue (name, out float value) ? value : 0f; }
 		internal Color GetColor (string name) { return colors.TryGetValue (name, out Color value) ? value : Color.white; }
 
 		internal override Object StandIn_cloneAsset () { return new Material (this); }
@@ -203,9 +201,6 @@ namespace UnityEngine
 			this.textureFormat = textureFormat;
 			pixels = new Color32[width * height];
 		}
-
-		// Pixel access for the stand-in's own checks, row 0 at the bottom.
-		internal Color32[] standIn_pixels { get { return pixels; } }
 
 		// No renderer: the pixels read from the active render target (or the screen) are black.
 		public void ReadPixels (Rect source, int destX, int destY)
@@ -301,7 +296,6 @@ namespace UnityEngine
 		public string text = "";
 		public Color color = Color.white;
 		public int fontSize;
-		public float characterSize = 1f;
 		public float lineSpacing = 1f;
 		public TextAnchor anchor = TextAnchor.UpperLeft;
 		public TextAlignment alignment = TextAlignment.Left;
@@ -314,7 +308,7 @@ namespace UnityEngine
 
 		// Estimate of the text's extent: a character is about half its font size wide, a line 1.15 font sizes high
 		// (times lineSpacing), font size 0 counts as 13, rich-text <size=N> sets the size of its span,
-		// and one font size unit is characterSize / 10 world units before the transform's scale.
+		// and one font size unit is 1/10 world unit before the transform's scale.
 		internal Bounds StandIn_worldBounds ()
 		{
 			float defaultSize = fontSize == 0 ? 13f : fontSize;
@@ -342,7 +336,7 @@ namespace UnityEngine
 				widest = Math.Max (widest, width);
 				totalHeight += tallest * 1.15f * (totalHeight > 0f ? lineSpacing : 1f);
 			}
-			float unit = characterSize * 0.1f;
+			float unit = 0.1f;
 			float boxWidth = widest * unit, boxHeight = totalHeight * unit;
 			int column = (int)anchor % 3, row = (int)anchor / 3;
 			float left = column == 0 ? 0f : column == 1 ? -boxWidth / 2f : -boxWidth;

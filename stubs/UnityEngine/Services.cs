@@ -1,15 +1,12 @@
 // Stand-ins for outside services (not Unity, not Google Play Games, not Android): a local sign-in for Social,
-// Android Java classes that record their calls, and a permissions plug-in that answers as a setting says.
-// Everything they are asked goes through StandIn.Report; tests read (and set) the standIn_* fields.
-//
-// Settings tests may change (StandIn.Reset puts them back):
-// - Social.standIn_signInSucceeds (default true): Authenticate signs in the local user "local user" and answers true.
-//   Scores and achievement progress are kept only when signed in (else the callback gets false).
-// - AndroidPermissionsManager.standIn_grantedPermissions (default empty): permissions already granted.
-//   Empty at the start, so FotoSharer.ShareImageWithText takes the game's ask path (prompt 45, then
-//   UI_promt.Start_osNative_askForPhotoWritePermission_promt -> RequestPermission).
-// - AndroidPermissionsManager.standIn_userGrantsRequests (default true): how the "user" answers a request;
-//   a granted permission is remembered, so the next share goes straight to the intent.
+// Android Java classes that record their calls, and a permissions plug-in whose "user" grants each request.
+// Everything they are asked goes through StandIn.Report; tests read the standIn_* fields (StandIn.Reset empties them).
+// - Social: Authenticate signs in the local user and answers true. Scores and achievement progress are kept
+//   only when signed in (else the callback gets false).
+// - AndroidPermissionsManager.standIn_grantedPermissions: permissions already granted. Empty at the start, so
+//   FotoSharer.ShareImageWithText takes the game's ask path (prompt 45, then
+//   UI_promt.Start_osNative_askForPhotoWritePermission_promt -> RequestPermission); a granted permission is
+//   remembered, so the next share goes straight to the intent.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -17,12 +14,7 @@ using UnityEngine.SocialPlatforms;
 
 namespace UnityEngine.SocialPlatforms
 {
-	public interface IUserProfile
-	{
-		string userName { get; }
-	}
-
-	public interface ILocalUser : IUserProfile
+	public interface ILocalUser
 	{
 		void Authenticate (Action<bool> callback);
 		bool authenticated { get; }
@@ -33,11 +25,8 @@ namespace UnityEngine
 {
 	public static class Social
 	{
-		public static bool standIn_signInSucceeds = true;
 		public static readonly List<(string leaderboardID, long score)> standIn_reportedScores = new List<(string, long)> ();
 		public static readonly List<(string achievementID, double progress)> standIn_reportedProgress = new List<(string, double)> ();
-		public static int standIn_achievementsUIShown;
-		public static int standIn_leaderboardUIShown;
 
 		static StandInLocalUser user = new StandInLocalUser ();
 
@@ -59,15 +48,13 @@ namespace UnityEngine
 			callback?.Invoke (accepted);
 		}
 
-		public static void ShowAchievementsUI () { standIn_achievementsUIShown++; StandIn.Report ("social show achievements"); }
-		public static void ShowLeaderboardUI () { standIn_leaderboardUIShown++; StandIn.Report ("social show leaderboards"); }
+		public static void ShowAchievementsUI () { StandIn.Report ("social show achievements"); }
+		public static void ShowLeaderboardUI () { StandIn.Report ("social show leaderboards"); }
 
 		internal static void StandIn_reset ()
 		{
-			standIn_signInSucceeds = true;
 			standIn_reportedScores.Clear ();
 			standIn_reportedProgress.Clear ();
-			standIn_achievementsUIShown = standIn_leaderboardUIShown = 0;
 			user = new StandInLocalUser ();
 		}
 
@@ -75,13 +62,12 @@ namespace UnityEngine
 		{
 			bool signedIn;
 
-			public string userName { get { return signedIn ? "local user" : ""; } }
 			public bool authenticated { get { return signedIn; } }
 
 			public void Authenticate (Action<bool> callback)
 			{
-				signedIn = standIn_signInSucceeds;
-				StandIn.Report (signedIn ? "social sign-in: local user" : "social sign-in failed");
+				signedIn = true;
+				StandIn.Report ("social sign-in: local user");
 				callback?.Invoke (signedIn);
 			}
 		}
@@ -91,8 +77,6 @@ namespace UnityEngine
 	// object give this object back for the Intent's own builder calls, else a new recording object.
 	public class AndroidJavaObject
 	{
-		public static readonly List<string> standIn_calls = new List<string> ();
-
 		static readonly Dictionary<string, string> knownConstants = new Dictionary<string, string> {
 			{ "android.content.Intent.ACTION_SEND", "android.intent.action.SEND" },
 			{ "android.content.Intent.EXTRA_STREAM", "android.intent.extra.STREAM" },
@@ -137,7 +121,6 @@ namespace UnityEngine
 		static void Record (string call, object[] args)
 		{
 			string line = call + "(" + Describe (args) + ")";
-			standIn_calls.Add (line);
 			StandIn.Report ("android " + line);
 		}
 
@@ -147,8 +130,6 @@ namespace UnityEngine
 		}
 
 		public override string ToString () { return description; }
-
-		internal static void StandIn_reset () { standIn_calls.Clear (); }
 	}
 
 	public class AndroidJavaClass : AndroidJavaObject
@@ -161,22 +142,18 @@ namespace UnityEngine
 public class AndroidPermissionCallback
 {
 	readonly Action<string> onGranted;
-	readonly Action<string> onDenied;
 
 	public AndroidPermissionCallback (Action<string> onGrantedCallback, Action<string> onDeniedCallback)
 	{
 		onGranted = onGrantedCallback;
-		onDenied = onDeniedCallback;
 	}
 
 	public void OnPermissionGranted (string permissionName) { onGranted?.Invoke (permissionName); }
-	public void OnPermissionDenied (string permissionName) { onDenied?.Invoke (permissionName); }
 }
 
 public static class AndroidPermissionsManager
 {
 	public static readonly HashSet<string> standIn_grantedPermissions = new HashSet<string> ();
-	public static bool standIn_userGrantsRequests = true;
 
 	public static bool IsPermissionGranted (string permissionName) { return standIn_grantedPermissions.Contains (permissionName); }
 
@@ -184,20 +161,14 @@ public static class AndroidPermissionsManager
 	public static void RequestPermission (string[] permissionNames, AndroidPermissionCallback callback)
 	{
 		foreach (string permissionName in permissionNames) {
-			bool granted = standIn_userGrantsRequests;
-			UnityEngine.StandIn.Report ("android permission request " + permissionName + (granted ? ": granted" : ": denied"));
-			if (granted) {
-				standIn_grantedPermissions.Add (permissionName);
-				callback.OnPermissionGranted (permissionName);
-			} else {
-				callback.OnPermissionDenied (permissionName);
-			}
+			UnityEngine.StandIn.Report ("android permission request " + permissionName + ": granted");
+			standIn_grantedPermissions.Add (permissionName);
+			callback.OnPermissionGranted (permissionName);
 		}
 	}
 
 	internal static void StandIn_reset ()
 	{
 		standIn_grantedPermissions.Clear ();
-		standIn_userGrantsRequests = true;
 	}
 }

@@ -21,6 +21,12 @@ public static class Scene
 		{ "ui_camera13_disableAds", (-81f, -78.5f) }, { "ui_camera14_uiPrompt", (-86f, -83.5f) },
 	};
 
+	// the seconds each sound of the audio object lasts (its blank placeholder clip is that long)
+	static readonly Dictionary<string, float> secondsOfSound = new Dictionary<string, float> {
+		{ "wind", 4f }, { "start_endlessFlowMode", 1f }, { "end_endlessFlowMode", 1f }, { "bang", 0.5f }, { "bulletShotOffscreen", 0.3f },
+		{ "cameraSnap", 0.4f }, { "coin", 0.3f }, { "finishLine", 1.5f }, { "gameOver", 1.5f }, { "splash", 0.5f },
+	};
+
 	// a point is seen when an active camera draws its depth and it lies inside the 16:9 play area
 	public static bool IsSeen(Vector3 position)
 	{
@@ -52,7 +58,7 @@ public static class Scene
 			GameObject sceneObject = new GameObject(field.Name);
 			if (field.Name.Contains("camera")) sceneObject.AddComponent<Camera>();
 			if (field.Name.Contains("Light")) sceneObject.AddComponent<Light>();
-			if (field.Name == "myAudioPlay_object") sceneObject.AddComponent<AudioPlayMagazine>();
+			if (field.Name == "myAudioPlay_object") FillAssetFields(sceneObject.AddComponent<AudioPlayMagazine>());
 			field.SetValue(main, sceneObject);
 		}
 		return main;
@@ -65,17 +71,22 @@ public static class Scene
 			object value = field.GetValue(holder);
 			if (field.FieldType.IsArray && value is Array array) {
 				for (int i = 0; i < array.Length; i++) {
-					if (array.GetValue(i) == null) array.SetValue(Placeholder(field.FieldType.GetElementType(), field.Name), i);
+					if (array.GetValue(i) == null) array.SetValue(Placeholder(field.FieldType.GetElementType(), field.Name, holder), i);
 				}
 			}
 			else if (value == null || (value is UnityEngine.Object o && o == null)) {
-				field.SetValue(holder, Placeholder(field.FieldType, field.Name));
+				field.SetValue(holder, Placeholder(field.FieldType, field.Name, holder));
 			}
 		}
 	}
 
-	static object Placeholder(Type type, string name)
+	static object Placeholder(Type type, string name, Component holder)
 	{
+		if (type == typeof(AudioSource)) {
+			AudioSource sound = holder.gameObject.AddComponent<AudioSource>();
+			sound.clip = AudioClip.Create(name, Mathf.RoundToInt(44100 * secondsOfSound[name]), 1, 44100, false);
+			return sound;
+		}
 		if (type == typeof(Material)) return new Material((Shader)null);
 		if (type == typeof(Shader)) return Shader.Find(name);
 		if (type == typeof(Texture) || type == typeof(Texture2D)) return new Texture2D(4, 4);

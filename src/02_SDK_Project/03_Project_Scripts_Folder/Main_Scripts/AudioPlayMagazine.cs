@@ -1,6 +1,7 @@
 using UnityEngine;
 
-// plays the game's sounds; lives on main_script.myAudioPlay_object, which holds one AudioSource per sound.
+// plays the game's sounds; lives on main_script.myAudioPlay_object, which holds one AudioSource per sound
+// (the sound files are art that is not part of the scripts: the scene fills these fields with the object's AudioSources).
 // Sound on/off is main_script.soundIsEnabled, loaded from and saved to gd.sie.
 public class AudioPlayMagazine : MonoBehaviour {
 
@@ -8,13 +9,13 @@ public class AudioPlayMagazine : MonoBehaviour {
 	public AudioSource start_endlessFlowMode;
 	public AudioSource end_endlessFlowMode;
 
-	AudioSource bang;
-	AudioSource bulletShotOffscreen;
-	AudioSource cameraSnap;
-	AudioSource coin;
-	AudioSource finishLine;
-	AudioSource gameOver;
-	AudioSource splash;
+	public AudioSource bang;
+	public AudioSource bulletShotOffscreen;
+	public AudioSource cameraSnap;
+	public AudioSource coin;
+	public AudioSource finishLine;
+	public AudioSource gameOver;
+	public AudioSource splash;
 
 	float maxVolumeOfWind = 0.6f;
 	float secondsOfWindFade = 1f;
@@ -28,25 +29,8 @@ public class AudioPlayMagazine : MonoBehaviour {
 		scriptHolder = GameObject.Find("scriptHolder");
 		main_script = scriptHolder.GetComponent<Main_Script_LandeVel>();
 
-		// the sound files are art that is not part of the scripts: each AudioSource gets a silent placeholder clip of about the sound's length
-		wind = Add_audioSource("wind", 4f);
 		wind.loop = true;
 		wind.volume = 0f;
-		start_endlessFlowMode = Add_audioSource("start_endlessFlowMode", 1f);
-		end_endlessFlowMode = Add_audioSource("end_endlessFlowMode", 1f);
-		bang = Add_audioSource("bang", 0.5f);
-		bulletShotOffscreen = Add_audioSource("bulletShotOffscreen", 0.3f);
-		cameraSnap = Add_audioSource("cameraSnap", 0.4f);
-		coin = Add_audioSource("coin", 0.3f);
-		finishLine = Add_audioSource("finishLine", 1.5f);
-		gameOver = Add_audioSource("gameOver", 1.5f);
-		splash = Add_audioSource("splash", 0.5f);
-	}
-
-	AudioSource Add_audioSource (string nameOfSound, float lengthOfSound_inSeconds) {
-		AudioSource audioSource = gameObject.AddComponent<AudioSource>();
-		audioSource.clip = AudioClip.Create(nameOfSound, Mathf.RoundToInt(44100 * lengthOfSound_inSeconds), 1, 44100, false);
-		return audioSource;
 	}
 
 

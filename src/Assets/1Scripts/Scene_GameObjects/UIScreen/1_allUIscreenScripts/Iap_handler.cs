@@ -1,9 +1,9 @@
 using UnityEngine;
 using UnityEngine.Purchasing;
 
-// in-app purchases: buys the products via the store and unlocks what a paid purchase unlocks.
+// in-app purchases: buys the products via Unity's purchasing (the store behind it) and unlocks what a paid purchase unlocks.
 // Lives on the scriptHolder; Init() is called by the main script at program start (before the stage exists).
-public class Iap_handler : MonoBehaviour {
+public class Iap_handler : MonoBehaviour, IStoreListener {
 
 	public static string productID_allbirds = "allbirds";
 	public static string productID_alllevels = "alllevels";
@@ -25,6 +25,8 @@ public class Iap_handler : MonoBehaviour {
 	public static bool bypassPurchase_andImmediatelyUnlockFunctionalityOnButtonClick = false;
 
 	bool purchasingIsInitialized = false;
+	IStoreController controller;
+	IExtensionProvider extensions;
 
 	GameObject scriptHolder;
 	Main_Script_LandeVel main_script;
@@ -38,16 +40,27 @@ public class Iap_handler : MonoBehaviour {
 	}
 
 	void InitPurchasing () {
-		StandInStore.Initialize(new string[] {
+		ConfigurationBuilder builder = ConfigurationBuilder.Instance(StandardPurchasingModule.Instance());
+		foreach (string productID in new string[] {
 			productID_allbirds, productID_alllevels, productID_disableAds,
 			productID_blacklevels, productID_brownlevels, productID_greenlevels, productID_greylevels, productID_indigolevels, productID_orangelevels,
 			productID_purplelevels, productID_redlevels, productID_sunlevels, productID_violetlevels, productID_whitelevels, productID_yellowlevels
-			}, OnInitialized);
+			}) {
+			builder.AddProduct(productID, ProductType.NonConsumable);
+		}
+		UnityPurchasing.Initialize(this, builder);
 	}
 
-	void OnInitialized (bool success) {
-		purchasingIsInitialized = success;
-		DebugGraphs.Log("iap: purchasing initialized: " + success);
+	public void OnInitialized (IStoreController controller, IExtensionProvider extensions) {
+		this.controller = controller;
+		this.extensions = extensions;
+		purchasingIsInitialized = true;
+		DebugGraphs.Log("iap: purchasing initialized: true");
+	}
+
+	public void OnInitializeFailed (InitializationFailureReason error) {
+		purchasingIsInitialized = false;
+		DebugGraphs.Log("iap: purchasing initialized: false / " + error);
 	}
 
 	// called while the game is in a screen that allows web tasks: tries again if the store couldn't be reached at program start
@@ -59,43 +72,54 @@ public class Iap_handler : MonoBehaviour {
 
 
 	public bool Check_ifProductIsAvailable (string productID) {
-		return purchasingIsInitialized && StandInStore.GetProduct(productID) != null;
+		if (!purchasingIsInitialized) {
+			return false;
+		}
+		Product product = controller.products.WithID(productID);
+		return product != null && product.availableToPurchase;
 	}
 
 	// ggf not NullReference-exception proof: check the product with Check_ifProductIsAvailable first
 	public string Get_price_localizedWithCurrencySymbol_ggfNotNRExeptProof (string productID) {
-		return StandInStore.GetProduct(productID).localizedPriceString;
+		return controller.products.WithID(productID).metadata.localizedPriceString;
 	}
 
 
 	public void Buy_product (string productID) {
 		DebugGraphs.Log("iap: buying product " + productID);
-		StandInStore.Purchase(productID, OnPurchasePaid, OnPurchaseFailed);
+		if (Check_ifProductIsAvailable(productID)) {
+			controller.InitiatePurchase(productID);
+		} else {
+			Open_promt_purchaseNotAvailable();
+		}
 	}
 
-	void OnPurchasePaid (string productID) {
-		DebugGraphs.Log("iap: purchase paid: " + productID);
-		Unlock_product(productID);
+	// a paid purchase, and each purchase a restore finds
+	public PurchaseProcessingResult ProcessPurchase (PurchaseEventArgs args) {
+		DebugGraphs.Log("iap: purchase paid: " + args.purchasedProduct.definition.id);
+		Unlock_product(args.purchasedProduct.definition.id);
+		return PurchaseProcessingResult.Complete;
 	}
 
-	void OnPurchaseFailed (string productID, StandInPurchaseFailureReason failureReason) {
-		DebugGraphs.Log("iap: purchase failed: " + productID + " / " + failureReason);
+	public void OnPurchaseFailed (Product product, PurchaseFailureReason failureReason) {
+		DebugGraphs.Log("iap: purchase failed: " + product.definition.id + " / " + failureReason);
 		Open_promt_purchaseNotAvailable();
 	}
 
 
+	// the purchases a restore finds come through ProcessPurchase; when it has finished the level overview follows them
 	public void Restore_purchases () {
 		DebugGraphs.Log("iap: restoring purchases");
-		StandInStore.RestorePurchases(OnPurchaseRestored, OnRestoreFinished);
-	}
-
-	void OnPurchaseRestored (string productID) {
-		Unlock_product(productID);
-		Ggf_update_levelOverviews_buttonContents_onRestoreLevelPurchase();
+		if (purchasingIsInitialized) {
+			extensions.GetExtension<IAppleExtensions>().RestoreTransactions(OnRestoreFinished);
+		}
 	}
 
 	void OnRestoreFinished (bool success) {
 		DebugGraphs.Log("iap: restoring purchases finished: " + success);
+		if (success) {
+			Ggf_update_levelOverviews_buttonContents_onRestoreLevelPurchase();
+		}
 	}
 
 
@@ -159,8 +183,8 @@ public class Iap_handler : MonoBehaviour {
 	}
 
 	public void Print_productCatalog () {
-		foreach (StandInProduct product in StandInStore.all) {
-			DebugGraphs.Display_textOnScreenAsList("iap product: " + product.id + " / " + product.localizedPriceString);
+		foreach (Product product in controller.products.all) {
+			DebugGraphs.Display_textOnScreenAsList("iap product: " + product.definition.id + " / " + product.metadata.localizedPriceString);
 		}
 	}
 }

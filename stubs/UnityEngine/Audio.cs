@@ -32,7 +32,5 @@ namespace UnityEngine
 
 		public void Play () { started = true; startedAtUnscaledTime = Time.standIn_unscaledTime; }
 		public void Stop () { started = false; }
-		public void PlayOneShot (AudioClip clip) { }
-		public void PlayOneShot (AudioClip clip, float volumeScale) { }
 	}
 }

@@ -24,9 +24,9 @@ public class Iap_handler : MonoBehaviour, IStoreListener {
 	// only for development: unlocks at the buy-button's click without any purchase
 	public static bool bypassPurchase_andImmediatelyUnlockFunctionalityOnButtonClick = false;
 
-	bool purchasingIsInitialized = false;
 	IStoreController controller;
 	IExtensionProvider extensions;
+	bool purchasingIsInitialized { get { return controller != null; } }
 
 	GameObject scriptHolder;
 	Main_Script_LandeVel main_script;
@@ -54,12 +54,10 @@ public class Iap_handler : MonoBehaviour, IStoreListener {
 	public void OnInitialized (IStoreController controller, IExtensionProvider extensions) {
 		this.controller = controller;
 		this.extensions = extensions;
-		purchasingIsInitialized = true;
 		DebugGraphs.Log("iap: purchasing initialized: true");
 	}
 
 	public void OnInitializeFailed (InitializationFailureReason error) {
-		purchasingIsInitialized = false;
 		DebugGraphs.Log("iap: purchasing initialized: false / " + error);
 	}
 

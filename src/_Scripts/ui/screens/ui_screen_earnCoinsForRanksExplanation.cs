@@ -111,8 +111,9 @@ public class UI_earnCoinsForRanksExplanation : UIScreen {                       
 	override public void OpenScreen(){
 		Set_animObjectsToDefinedState();
 		
-		main_script.myButtons.UpdateTextColor(main_script.stage.levels.levelpackArray[main_script.stage.skySkin_currentlyDisplayedInLevelOverview_expressedAsLevelpackIndexes].gameInteruptingButtons_secondaryColor, MyButtons.Buttons.explanationText_inEarnCoinsForRanksScreen);
-		main_script.myButtons.Update2ndTextColor(main_script.stage.levels.levelpackArray[main_script.stage.skySkin_currentlyDisplayedInLevelOverview_expressedAsLevelpackIndexes].gameInteruptingButtons_secondaryColor, MyButtons.Buttons.explanationText_inEarnCoinsForRanksScreen);
+		Color secondaryColor = main_script.stage.levels.levelpackArray[main_script.stage.skySkin_currentlyDisplayedInLevelOverview_expressedAsLevelpackIndexes].gameInteruptingButtons_secondaryColor;
+		main_script.myButtons.UpdateTextColor(secondaryColor, MyButtons.Buttons.explanationText_inEarnCoinsForRanksScreen);
+		main_script.myButtons.Update2ndTextColor(secondaryColor, MyButtons.Buttons.explanationText_inEarnCoinsForRanksScreen);
 
 		main_script.ui_camera6_earnCoinsForRanks.SetActive(true);
 		main_script.ui_screens.SwitchOn_blurredSkyInForeground_obscuringEverythingAtUICam6();

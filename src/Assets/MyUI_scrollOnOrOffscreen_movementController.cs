@@ -124,14 +124,14 @@ public class MyUI_scrollOnOrOffscreen_movementController : MonoBehaviour{
 				if(scrollingDirection_toScreenIsTrue_fromScreenIsFalse){
 					SetScrolledObjectPos_0isOffscreen_1isOnscreen(  MyMath.Get_plateauToPlateauRise_viaFermiDistribution_startAndEndPointDontGoExactlyThrough0and1_andMisNotFullyFlatThere(int_to_float_1multiplier * passedFupdatesSince_scrollRectScriptHasBeenTriggeredToStartMoving / (int_to_float_1multiplier * durationOfScroll_expressedAsFupdates), 0.08f)   );
 				}   else{ 
-							SetScrolledObjectPos_0isOffscreen_1isOnscreen( MyMath.Get_plateauToPlateauDecay_viaFermiDistribution_startAndEndPointDontGoExactlyThrough0and1_andMisNotFullyFlatThere(1-  (1* int_to_float_1multiplier * passedFupdatesSince_scrollRectScriptHasBeenTriggeredToStartMoving) / (int_to_float_1multiplier * durationOfScroll_expressedAsFupdates) ,0.08f)    );
+							SetScrolledObjectPos_0isOffscreen_1isOnscreen( MyMath.Get_plateauToPlateauRise_viaFermiDistribution_startAndEndPointDontGoExactlyThrough0and1_andMisNotFullyFlatThere(1-  (1* int_to_float_1multiplier * passedFupdatesSince_scrollRectScriptHasBeenTriggeredToStartMoving) / (int_to_float_1multiplier * durationOfScroll_expressedAsFupdates) ,0.08f)    );
 						}
 			}
 			if(movementModifier == MovementModifier.smoothAccelerate_andSmoothDecelerate_flater){
 				if(scrollingDirection_toScreenIsTrue_fromScreenIsFalse){
 					SetScrolledObjectPos_0isOffscreen_1isOnscreen(  MyMath.Get_plateauToPlateauRise_viaFermiDistribution_startAndEndPointDontGoExactlyThrough0and1_andMisNotFullyFlatThere(int_to_float_1multiplier * passedFupdatesSince_scrollRectScriptHasBeenTriggeredToStartMoving / (int_to_float_1multiplier * durationOfScroll_expressedAsFupdates), 0.09f)   );
 				}   else{ 
-							SetScrolledObjectPos_0isOffscreen_1isOnscreen( MyMath.Get_plateauToPlateauDecay_viaFermiDistribution_startAndEndPointDontGoExactlyThrough0and1_andMisNotFullyFlatThere(1-  (1* int_to_float_1multiplier * passedFupdatesSince_scrollRectScriptHasBeenTriggeredToStartMoving) / (int_to_float_1multiplier * durationOfScroll_expressedAsFupdates) ,0.09f)    );
+							SetScrolledObjectPos_0isOffscreen_1isOnscreen( MyMath.Get_plateauToPlateauRise_viaFermiDistribution_startAndEndPointDontGoExactlyThrough0and1_andMisNotFullyFlatThere(1-  (1* int_to_float_1multiplier * passedFupdatesSince_scrollRectScriptHasBeenTriggeredToStartMoving) / (int_to_float_1multiplier * durationOfScroll_expressedAsFupdates) ,0.09f)    );
 						}
 			}
 

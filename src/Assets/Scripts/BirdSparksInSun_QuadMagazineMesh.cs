@@ -296,6 +296,7 @@ public class BirdSparksInSun_QuadMagazineMesh
         if (indexOfQuad != quadIndex_thatStandsForNoAssignedQuad)
         {
             quadIsOnScreen[indexOfQuad] = false;
+            vticesHaveBeenModifiedSinceLastMeshUpdate = true;
 
             vticesArray[4 * indexOfQuad + 0].x = vtexParkingPos.x;
             vticesArray[4 * indexOfQuad + 0].y = vtexParkingPos.y;
@@ -329,6 +330,7 @@ public class BirdSparksInSun_QuadMagazineMesh
         if (indexOfQuad != quadIndex_thatStandsForNoAssignedQuad)
         {
             snowSparkQuad_isOnscreen[indexOfQuad] = false;
+            vticesHaveBeenModifiedSinceLastMeshUpdate = true;
 
             vticesArray[4 * indexOfQuad + 0].x = vtexParkingPos.x;
             vticesArray[4 * indexOfQuad + 0].y = vtexParkingPos.y;

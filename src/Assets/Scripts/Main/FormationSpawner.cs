@@ -600,6 +600,11 @@ public class FormationSpawner : MonoBehaviour
 		{
 			ignoreNextSpawnCall = false;
 		}
+
+		if(spawnCountOfCurrentWall == -2)
+		{
+			ignoreNextSpawnCall = true;
+		}
 	}
 	//---
 

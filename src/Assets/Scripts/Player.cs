@@ -507,6 +507,7 @@ public class Player : MonoBehaviour
 		{
 				if (indexOfThisPlayer < main_script.numberOfPlayers && main_script.fileSaverAndLoader_forNonAIPlayers.Check_ifFacebookPlayerInfoExistsInLocalFile (indexOfThisPlayer)) {
 						main_script.fileSaverAndLoader_forNonAIPlayers.Load_locallySavedFacebookInfoAndFotoOfAPlayer (indexOfThisPlayer);
+						facebookPlayerInfo_existedAtProgramStart = true;
 						facebookPlayerFoto_existedAtProgramStart = main_script.fileSaverAndLoader_forNonAIPlayers.Check_ifFacebookPlayerFotoExistsInLocalFile (indexOfThisPlayer);
 				}
 		}

@@ -147,7 +147,7 @@ public class WebTrafficSheduler
 		}
 		if(addTheReportedTask)
 		{
-			index_ofNewTask = 1;                                      //insert after current task, which is lstCount 0
+			index_ofNewTask = Math.Min(1, seriallyExecutedTasks_zeroIsCurrentTask.Count);     //insert after current task, which is lstCount 0 (or at 0 if no task is running)
 			seriallyExecutedTasks_zeroIsCurrentTask.Insert(index_ofNewTask, new WebTrafficTask());
 			seriallyExecutedTasks_zeroIsCurrentTask[index_ofNewTask].isStarted = false;
 			seriallyExecutedTasks_zeroIsCurrentTask[index_ofNewTask].functionThatExecutesTheTask = functionThatExecutesTheTask;

@@ -212,7 +212,8 @@ public class VirtualCircleCam
 
         return  precalculatedPoints_forZPos_array[indexOfPrecalculatedAnchorPoint] 
 									   + progress0to1_tillNextAnchorpoint 
-									   * distancesToNextPrecalculatedPoint_forZPos ;
+									   * ( precalculatedPoints_forZPos_array[main_script.LoopArrayIndex(indexOfPrecalculatedAnchorPoint + 1, numberOfPrecalculatedCirclePoints)]
+									       - precalculatedPoints_forZPos_array[indexOfPrecalculatedAnchorPoint] ) ;
 	}
 
 

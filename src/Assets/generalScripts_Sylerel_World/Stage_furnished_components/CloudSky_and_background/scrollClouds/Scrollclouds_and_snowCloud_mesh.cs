@@ -106,6 +106,8 @@ public class Scrollclouds_and_snowCloud_mesh {
 
     float initialDirectionOfShearForLeadingQuad;
     float initialDirectionOfShearForAssistingQuad;
+    float[] initialDirectionOfShearForLeadingQuad_ofCloud;
+    float[] initialDirectionOfShearForAssistingQuad_ofCloud;
 
     bool[][] spawnASpark_afterThisManyIteratonStepsAfterCloudSpawn;
 
@@ -454,6 +456,8 @@ public class Scrollclouds_and_snowCloud_mesh {
         current_shearVector_forAssistingSnowQuadsUpperRightVtex = new Vector2[numberOfQuadsForSnowClouds_undoubled];
         max_shearVector_forLeadingSnowQuadsUpperRightVtex = new Vector2[numberOfQuadsForSnowClouds_undoubled];
         max_shearVector_forAssistingSnowQuadsUpperRightVtex = new Vector2[numberOfQuadsForSnowClouds_undoubled];
+        initialDirectionOfShearForLeadingQuad_ofCloud = new float[numberOfQuadsForSnowClouds_undoubled];
+        initialDirectionOfShearForAssistingQuad_ofCloud = new float[numberOfQuadsForSnowClouds_undoubled];
 
 
         for (int i = 0; i < numberOfQuadsForSnowClouds_undoubled; i++)
@@ -550,6 +554,8 @@ public class Scrollclouds_and_snowCloud_mesh {
                 snowCloudIsInStretchPhase[i] = true;
                 initialDirectionOfShearForLeadingQuad = SetRandom_initialDirectionOfShear();
                 initialDirectionOfShearForAssistingQuad = SetRandom_initialDirectionOfShear();
+                initialDirectionOfShearForLeadingQuad_ofCloud[i] = initialDirectionOfShearForLeadingQuad;
+                initialDirectionOfShearForAssistingQuad_ofCloud[i] = initialDirectionOfShearForAssistingQuad;
 
                 for (int u = 0; u < maxNumberOfSparks_perSnowCloud; u++)
                 {
@@ -643,8 +649,8 @@ public class Scrollclouds_and_snowCloud_mesh {
                     passedIterationsSinceSinkPhaseStart = passedIterationsSinceSpawnOfSnowCloud[quad] - numberOfIterations_thatSnowCloudStretchPhaseLasts;
 
 
-                    current_shearVector_forLeadingSnowQuadsUpperRightVtex[quad] = max_shearVector_forLeadingSnowQuadsUpperRightVtex[quad] * initialDirectionOfShearForLeadingQuad * Mathf.Sin(shearingSpeed_ofLeadingSnowQuad * passedIterationsSinceSinkPhaseStart);
-                    current_shearVector_forAssistingSnowQuadsUpperRightVtex[quad] = max_shearVector_forAssistingSnowQuadsUpperRightVtex[quad] * initialDirectionOfShearForAssistingQuad * Mathf.Sin(shearingSpeed_ofAssistingSnowQuad * passedIterationsSinceSinkPhaseStart);
+                    current_shearVector_forLeadingSnowQuadsUpperRightVtex[quad] = max_shearVector_forLeadingSnowQuadsUpperRightVtex[quad] * initialDirectionOfShearForLeadingQuad_ofCloud[quad] * Mathf.Sin(shearingSpeed_ofLeadingSnowQuad * passedIterationsSinceSinkPhaseStart);
+                    current_shearVector_forAssistingSnowQuadsUpperRightVtex[quad] = max_shearVector_forAssistingSnowQuadsUpperRightVtex[quad] * initialDirectionOfShearForAssistingQuad_ofCloud[quad] * Mathf.Sin(shearingSpeed_ofAssistingSnowQuad * passedIterationsSinceSinkPhaseStart);
 
                     currentVector2_fromLeadingSnowQuadsCenter_toUpperLeftVtex[quad] = vector2_fromLeadingSnowQuadsCenter_toUpperLeftVtex_inMomentOfSinkStart[quad] + current_shearVector_forLeadingSnowQuadsUpperRightVtex[quad];
                     currentVector2_fromLeadingSnowQuadsCenter_toLowerLeftVtex[quad] = vector2_fromLeadingSnowQuadsCenter_toLowerLeftVtex_inMomentOfSinkStart[quad] - current_shearVector_forLeadingSnowQuadsUpperRightVtex[quad];

@@ -68,6 +68,7 @@ public class OneDirectionalMassMechanics{
 
 	public void SetDamping(float newDamping){
 		velocityDampingStrength = newDamping;
+		isVelocityDamped = newDamping != 0;
 	}
 
 	public float GetDamping(){

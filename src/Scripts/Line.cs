@@ -35,6 +35,8 @@ public class Line {
     }
     public void CalculateM_fromAngleRad(float given_angleRad) {
         m = MyMath.Tan_unallowedFillInIsHandled(given_angleRad);
+        angleRad = given_angleRad;
+        angleRadHasBeenSetOrCalculated = true;
     }
     public void CalculateM_fromAngleDeg(float given_angleDeg) {
         CalculateM_fromAngleRad(given_angleDeg * deg_to_rad_multiplier);

@@ -69,6 +69,7 @@ public class UiRect_scrollOnOrOffscreen_movementController : MonoBehaviour {
     if (scrollRectIsMoving) {
       passedFupdatesSince_scrollRectScriptHasBeenTriggeredToStartMoving = passedFupdatesSince_scrollRectScriptHasBeenTriggeredToStartMoving + 1;
       if (passedFupdatesSince_scrollRectScriptHasBeenTriggeredToStartMoving >= durationOfScroll_expressedAsFupdates) {
+        GgfMove_scrollRect_toPrecalculatedPos();
         scrollRectIsMoving = false;
 
         if (deactivateAfterScroll) {

@@ -2,7 +2,7 @@ using UnityEngine;
 using UnityEngine.Purchasing;
 using Xunit;
 
-// Buy levels with coins or money (issue 9) and buy and pick bird skins (issue 10), played through the game's buttons.
+// Buy levels with coins or money and buy and pick bird skins, played through the game's buttons.
 public class BuyLevelsAndBirdsTests
 {
 	const int orangeLevelpack = 1, violetLevelpack = 2;

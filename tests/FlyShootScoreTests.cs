@@ -2,7 +2,7 @@ using System.Globalization;
 using UnityEngine;
 using Xunit;
 
-// Scroll the podiums, start a level, fly, shoot and score (issue 6): Button_sidescrollLeveloverview, Button_startLevel_fromOverview,
+// Scroll the podiums, start a level, fly, shoot and score: Button_sidescrollLeveloverview, Button_startLevel_fromOverview,
 // Button_flyUpwardIngame / Button_shootIngame, main.ProceedOneHorizPixel with the level's physics, bullets hitting white balls -> ScoreRecorder.
 public class FlyShootScoreTests
 {

@@ -4,8 +4,8 @@ using System.Runtime.Serialization.Formatters.Binary;
 using UnityEngine;
 using Xunit;
 
-// Issue 16: the web task queue (WebTrafficSheduler), human opponents (PlayerCreaterDeleter, the introduction prompt).
-// Issue 15: save and load across starts on one data folder.
+// The web task queue (WebTrafficSheduler), human opponents (PlayerCreaterDeleter, the introduction prompt).
+// Save and load across starts on one data folder.
 public class SaveLoadAndWebTasksTests
 {
 	static Gd SavedGd(string data)

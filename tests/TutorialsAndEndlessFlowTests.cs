@@ -1,9 +1,9 @@
 using UnityEngine;
 using Xunit;
 
-// Tutorials and interrupting explanations (issue 14; finishing the fly tutorial is FinishLevelResultsOpponentsTests' first test):
+// Tutorials and interrupting explanations (finishing the fly tutorial is FinishLevelResultsOpponentsTests' first test):
 // the bullet-loss explanation of BLUE 7 interrupts the flight and returns to it.
-// Endless flow mode (issue 13): Button_selectModes_touchAssist, Level_endlessFlight counts metres, gd.efm saved on game over.
+// Endless flow mode: Button_selectModes_touchAssist, Level_endlessFlight counts metres, gd.efm saved on game over.
 public class TutorialsAndEndlessFlowTests
 {
 	[Fact]

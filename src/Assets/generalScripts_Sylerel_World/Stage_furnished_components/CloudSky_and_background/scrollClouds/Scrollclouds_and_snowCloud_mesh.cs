@@ -104,10 +104,8 @@ public class Scrollclouds_and_snowCloud_mesh {
 
     DeterministicRandomGenerator_viaLinCongruence initialShearingDirection_detRandomGen;
 
-    float initialDirectionOfShearForLeadingQuad;
-    float initialDirectionOfShearForAssistingQuad;
-    float[] initialDirectionOfShearForLeadingQuad_ofCloud;
-    float[] initialDirectionOfShearForAssistingQuad_ofCloud;
+    float[] initialDirectionOfShearForLeadingQuad;
+    float[] initialDirectionOfShearForAssistingQuad;
 
     bool[][] spawnASpark_afterThisManyIteratonStepsAfterCloudSpawn;
 
@@ -456,8 +454,8 @@ public class Scrollclouds_and_snowCloud_mesh {
         current_shearVector_forAssistingSnowQuadsUpperRightVtex = new Vector2[numberOfQuadsForSnowClouds_undoubled];
         max_shearVector_forLeadingSnowQuadsUpperRightVtex = new Vector2[numberOfQuadsForSnowClouds_undoubled];
         max_shearVector_forAssistingSnowQuadsUpperRightVtex = new Vector2[numberOfQuadsForSnowClouds_undoubled];
-        initialDirectionOfShearForLeadingQuad_ofCloud = new float[numberOfQuadsForSnowClouds_undoubled];
-        initialDirectionOfShearForAssistingQuad_ofCloud = new float[numberOfQuadsForSnowClouds_undoubled];
+        initialDirectionOfShearForLeadingQuad = new float[numberOfQuadsForSnowClouds_undoubled];
+        initialDirectionOfShearForAssistingQuad = new float[numberOfQuadsForSnowClouds_undoubled];
 
 
         for (int i = 0; i < numberOfQuadsForSnowClouds_undoubled; i++)
@@ -552,10 +550,8 @@ public class Scrollclouds_and_snowCloud_mesh {
                 current_additionalyOffsetForAssistingQuadsLowLeftVtex[i] = 0;
 
                 snowCloudIsInStretchPhase[i] = true;
-                initialDirectionOfShearForLeadingQuad = SetRandom_initialDirectionOfShear();
-                initialDirectionOfShearForAssistingQuad = SetRandom_initialDirectionOfShear();
-                initialDirectionOfShearForLeadingQuad_ofCloud[i] = initialDirectionOfShearForLeadingQuad;
-                initialDirectionOfShearForAssistingQuad_ofCloud[i] = initialDirectionOfShearForAssistingQuad;
+                initialDirectionOfShearForLeadingQuad[i] = SetRandom_initialDirectionOfShear();
+                initialDirectionOfShearForAssistingQuad[i] = SetRandom_initialDirectionOfShear();
 
                 for (int u = 0; u < maxNumberOfSparks_perSnowCloud; u++)
                 {
@@ -649,8 +645,8 @@ public class Scrollclouds_and_snowCloud_mesh {
                     passedIterationsSinceSinkPhaseStart = passedIterationsSinceSpawnOfSnowCloud[quad] - numberOfIterations_thatSnowCloudStretchPhaseLasts;
 
 
-                    current_shearVector_forLeadingSnowQuadsUpperRightVtex[quad] = max_shearVector_forLeadingSnowQuadsUpperRightVtex[quad] * initialDirectionOfShearForLeadingQuad_ofCloud[quad] * Mathf.Sin(shearingSpeed_ofLeadingSnowQuad * passedIterationsSinceSinkPhaseStart);
-                    current_shearVector_forAssistingSnowQuadsUpperRightVtex[quad] = max_shearVector_forAssistingSnowQuadsUpperRightVtex[quad] * initialDirectionOfShearForAssistingQuad_ofCloud[quad] * Mathf.Sin(shearingSpeed_ofAssistingSnowQuad * passedIterationsSinceSinkPhaseStart);
+                    current_shearVector_forLeadingSnowQuadsUpperRightVtex[quad] = max_shearVector_forLeadingSnowQuadsUpperRightVtex[quad] * initialDirectionOfShearForLeadingQuad[quad] * Mathf.Sin(shearingSpeed_ofLeadingSnowQuad * passedIterationsSinceSinkPhaseStart);
+                    current_shearVector_forAssistingSnowQuadsUpperRightVtex[quad] = max_shearVector_forAssistingSnowQuadsUpperRightVtex[quad] * initialDirectionOfShearForAssistingQuad[quad] * Mathf.Sin(shearingSpeed_ofAssistingSnowQuad * passedIterationsSinceSinkPhaseStart);
 
                     currentVector2_fromLeadingSnowQuadsCenter_toUpperLeftVtex[quad] = vector2_fromLeadingSnowQuadsCenter_toUpperLeftVtex_inMomentOfSinkStart[quad] + current_shearVector_forLeadingSnowQuadsUpperRightVtex[quad];
                     currentVector2_fromLeadingSnowQuadsCenter_toLowerLeftVtex[quad] = vector2_fromLeadingSnowQuadsCenter_toLowerLeftVtex_inMomentOfSinkStart[quad] - current_shearVector_forLeadingSnowQuadsUpperRightVtex[quad];

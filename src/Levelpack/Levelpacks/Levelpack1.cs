@@ -25,12 +25,12 @@ public class Levelpack1 : Levelpack
 
 
         //after base call:
-        whiteBallShader = MainScriptAccess.main_script.stage.shaders.orange_skySkin_whiteBalls;
+        whiteBallShader = main_script.stage.shaders.orange_skySkin_whiteBalls;
         skyTexPos_onAtlas_trueMeansBottom_falseMeansTop = true;
-        blurredSkyBackground_image = MainScriptAccess.main_script.stage.images.blurredSky_orange_yellow;
-        inGameSkyBackground_image = MainScriptAccess.main_script.stage.images.nonBlurredSky_orange_yellow;
-        scrollcloudAtlas_image = MainScriptAccess.main_script.stage.images.orange[0];
-        flyingObjects_textureAtlas_image = MainScriptAccess.main_script.stage.images.orange[1];
+        blurredSkyBackground_image = main_script.stage.images.blurredSky_orange_yellow;
+        inGameSkyBackground_image = main_script.stage.images.nonBlurredSky_orange_yellow;
+        scrollcloudAtlas_image = main_script.stage.images.orange[0];
+        flyingObjects_textureAtlas_image = main_script.stage.images.orange[1];
 
         alphaOf_podiumCircleObscuringSkyMeshInLeveloverview_fakingSkyHaze = 0.59f;
 
@@ -370,8 +370,8 @@ public class Levelpack1 : Levelpack
 
 
         int currentLevelSlot = 0;
-        if (MainScriptAccess.main_script.useTestLevelAsAllLevelpacksFirstLevel
-            & !MainScriptAccess.Main_Script_LandeVel.prepareForMobileBuild)
+        if (main_script.useTestLevelAsAllLevelpacksFirstLevel
+            & !Main_Script_LandeVel.prepareForMobileBuild)
         {
             levelsArray[currentLevelSlot] = scriptHolder.AddComponent<Level_testlevel>();
             levelsArray[currentLevelSlot].Init(levelpackIndex, currentLevelSlot);

@@ -67,11 +67,9 @@ public override void PerformOnClickAction(int fingerId_ofReportedTouch)
 	
 public override void PerformOnSingleTouchLiftAction(Vector2 swipeDistance_fromTouchDown_toLift)
 	{
-	bool MUST_BE_TRUE = true;
-	
 	if (MyMath.Abs(swipeDistance_fromTouchDown_toLift.x) < main_script.ui_screens.maxAllowedSwipeDistance_forButtonsInSwipeableViews_thatReactOnLiftInsteadOfTouchDown.x
 	&& MyMath.Abs(swipeDistance_fromTouchDown_toLift.y) < main_script.ui_screens.maxAllowedSwipeDistance_forButtonsInSwipeableViews_thatReactOnLiftInsteadOfTouchDown.y
-	&& Main_Script_LandeVel.prepareForMobileBuild == MUST_BE_TRUE)
+	&& Main_Script_LandeVel.prepareForMobileBuild)
 		main_script.ui_screens.Click_button_backFromDetailResultView();
 	}
 }

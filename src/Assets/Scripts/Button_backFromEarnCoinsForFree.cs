@@ -37,10 +37,9 @@ public class Button_backFromEarnCoinsForFree : MyButton {
 	}
 
 	public override void PerformOnSingleTouchLiftAction(Vector2 swipeDistance_fromTouchDown_toLift) {
-		bool buttonIsActiveAndLiftRight = true;
 		if (MyMath.Abs(swipeDistance_fromTouchDown_toLift.x) < main_script.ui_screens.maxAllowedSwipeDistance_forButtonsInSwipeableViews_thatReactOnLiftInsteadOfTouchDown.x &&
 			MyMath.Abs(swipeDistance_fromTouchDown_toLift.y) < main_script.ui_screens.maxAllowedSwipeDistance_forButtonsInSwipeableViews_thatReactOnLiftInsteadOfTouchDown.y &&
-			Main_Script_LandeVel.prepareForMobileBuild == buttonIsActiveAndLiftRight) {
+			Main_Script_LandeVel.prepareForMobileBuild) {
 			main_script.ui_screens.Click_button_backFromEarnCoinsForFree();
 		}
 	}

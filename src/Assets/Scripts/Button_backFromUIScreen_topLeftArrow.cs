@@ -41,10 +41,9 @@ public abstract class Button_backFromUIScreen_topLeftArrow : MyButton {
 	}
 	//--- Inherited from MyButton, called on touch lift ---
 	public override void PerformOnSingleTouchLiftAction(Vector2 swipeDistance_fromTouchDown_toLift) {
-		bool MUST_BE_TRUE = true;
 		if (MyMath.Abs(swipeDistance_fromTouchDown_toLift.x) < main_script.ui_screens.maxAllowedSwipeDistance_forButtonsInSwipeableViews_thatReactOnLiftInsteadOfTouchDown.x
 		    && MyMath.Abs(swipeDistance_fromTouchDown_toLift.y) < main_script.ui_screens.maxAllowedSwipeDistance_forButtonsInSwipeableViews_thatReactOnLiftInsteadOfTouchDown.y
-		    && Main_Script_LandeVel.prepareForMobileBuild == MUST_BE_TRUE) {
+		    && Main_Script_LandeVel.prepareForMobileBuild) {
 			Click_button_backFromThisScreen();
 		}
 	}

@@ -14,8 +14,8 @@ public class Level_movingLines_skill30 : Level_movingLines_skill27
 
         if (passedHorizPixelsSinceLevelstart == 10)	//lines 9 and 10 of white balls rising from the ground
         {
-            main_script.stage.whiteBall_formationSpawnerNo9.SetSpawnFormationTo_noGravity_fixedInitialVelocity_fixedSpawnRateGiven_movingSpawnXYPosGiven((int)Mathf.RoundToInt(1100 / speedFactor2), (int)Mathf.RoundToInt(520 / speedFactor2), 4.2f, -main_script.standardRadiusOfBalls, new Vector2(0, main_script.pixelworld_to_coordworld_multiplier * speedFactor), new Vector2(-main_script.pixelworld_to_coordworld_multiplier, 0));
-            main_script.stage.whiteBall_formationSpawnerNo10.SetSpawnFormationTo_noGravity_fixedInitialVelocity_fixedSpawnRateGiven_movingSpawnXYPosGiven((int)Mathf.RoundToInt(1000 / speedFactor2), (int)Mathf.RoundToInt(300 / speedFactor2), 4.6f, -main_script.standardRadiusOfBalls, new Vector2(0, main_script.pixelworld_to_coordworld_multiplier * speedFactor), new Vector2(-main_script.pixelworld_to_coordworld_multiplier, 0));
+            main_script.stage.whiteBall_formationSpawnerNo9.SetSpawnFormationTo_noGravity_fixedInitialVelocity_fixedSpawnRateGiven_movingSpawnXYPosGiven(Mathf.RoundToInt(1100 / speedFactor2), Mathf.RoundToInt(520 / speedFactor2), 4.2f, -main_script.standardRadiusOfBalls, new Vector2(0, main_script.pixelworld_to_coordworld_multiplier * speedFactor), new Vector2(-main_script.pixelworld_to_coordworld_multiplier, 0));
+            main_script.stage.whiteBall_formationSpawnerNo10.SetSpawnFormationTo_noGravity_fixedInitialVelocity_fixedSpawnRateGiven_movingSpawnXYPosGiven(Mathf.RoundToInt(1000 / speedFactor2), Mathf.RoundToInt(300 / speedFactor2), 4.6f, -main_script.standardRadiusOfBalls, new Vector2(0, main_script.pixelworld_to_coordworld_multiplier * speedFactor), new Vector2(-main_script.pixelworld_to_coordworld_multiplier, 0));
         }
     }
 }

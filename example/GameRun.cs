@@ -23,11 +23,9 @@ public class GameRun
 		StandIn.Reset();
 		Application.persistentDataPath = this.dataFolder;
 		foreach (string file in Directory.GetFiles(this.dataFolder)) filesSeen[file] = File.GetLastWriteTimeUtc(file);
-		StandIn.Reported += Report;
+		StandIn.Reported += Event;
 		main = Scene.Build();
 	}
-
-	public void Report(string text) { Event(text); }
 
 	void Event(string text)
 	{
@@ -81,5 +79,5 @@ public class GameRun
 			+ ", coins " + main.currentSpendableCoins + ", flags " + main.currentSpendableFlags;
 	}
 
-	public void End() { StandIn.Reported -= Report; }
+	public void End() { StandIn.Reported -= Event; }
 }

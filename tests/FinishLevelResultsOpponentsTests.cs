@@ -135,7 +135,7 @@ public class FinishLevelResultsOpponentsTests
 		F mainPlayersRecord = second.main.players.player_array[0].f;
 		Assert.Equal(-5, mainPlayersRecord.k[0]);
 		Level level0 = levels.Get_LevelByLevelpackIndependentLevelIndex(0);
-		Assert.Equal(new byte[] { 120 - 5 }, mainPlayersRecord.b);
+		Assert.Equal(new byte[] { (byte)(FlightRecorder.offsetValueThatMarksZero_forInGameScoreEventSegmentsScores - 5) }, mainPlayersRecord.b);
 		Assert.InRange(mainPlayersRecord.a[0], level0.indexOfGlobalScoreEventSegment_thatMarksFirstSegmentOfThisLevel, level0.indexOfGlobalScoreEventSegment_thatMarksLastSegmentOfThisLevel);
 
 		// the AI opponents' shipped records, loaded by the game: every flown level's segments add up to its score
@@ -153,7 +153,7 @@ public class FinishLevelResultsOpponentsTests
 			}
 		}
 		// all levels of the first levelpack, for each of the five
-		Assert.True(flownLevels >= 5 * 7, "flown levels in the AI records: " + flownLevels);
+		Assert.True(flownLevels >= 5 * levels.levelpackArray[0].numberOfLevels, "flown levels in the AI records: " + flownLevels);
 		Assert.Empty(UnityEngine.StandIn.caughtExceptions);
 	}
 }

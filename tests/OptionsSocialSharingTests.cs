@@ -75,7 +75,7 @@ public class OptionsSocialSharingTests
 		run.End();
 
 		Assert.True(run.main.gd.ual);
-		long highscore = (long)run.main.players.player_array[0].Get_highScores_perLevel_array_array(0, 0);
+		long highscore = run.main.players.player_array[0].Get_highScores_perLevel_array_array(0, 0);
 		Assert.Contains(("sb_lb_levelBlue1", highscore), UnityEngine.Social.standIn_reportedScores);
 		Assert.Contains(("sb_lb_allLevels", (long)run.main.players.player_array[0].Get_sumOfHighScores_forAllFinishedLevels()), UnityEngine.Social.standIn_reportedScores);
 		Assert.Equal(run.main.stage.levels.levelpackArray[0].CheckIf_playerIsFirstRankInWholeLevelpack(),

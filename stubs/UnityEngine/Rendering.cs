@@ -51,8 +51,6 @@ namespace UnityEngine
 		}
 
 		public void MarkDynamic () { }
-
-		internal override Object StandIn_cloneAsset () { return (Mesh)MemberwiseClone (); }
 	}
 
 	public sealed class MeshFilter : Component

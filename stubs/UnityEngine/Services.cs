@@ -4,7 +4,7 @@
 // - Social: Authenticate signs in the local user and answers true. Scores and achievement progress are kept
 //   only when signed in (else the callback gets false).
 // - AndroidPermissionsManager.standIn_grantedPermissions: permissions already granted. Empty at the start, so
-//   FotoSharer.ShareImageWithText takes the game's ask path (prompt 45, then
+//   FotoSharer.ShareImageWithText takes the game's ask path (the share-permission prompt, then
 //   UI_promt.Start_osNative_askForPhotoWritePermission_promt -> RequestPermission); a granted permission is
 //   remembered, so the next share goes straight to the intent.
 using System;
@@ -120,8 +120,7 @@ namespace UnityEngine
 
 		static void Record (string call, object[] args)
 		{
-			string line = call + "(" + Describe (args) + ")";
-			StandIn.Report ("android " + line);
+			StandIn.Report ("android " + call + "(" + Describe (args) + ")");
 		}
 
 		static string Describe (object[] args)

@@ -45,12 +45,11 @@ public class Button_flyUpwardIngame : MyButton
 
     public override void PostTouchesProcessing_operations ()
     {
-        bool isTrue = true;
 
         if ( !main_script.myButtons.oneFingerIsOnFlyButton && !main_script.myButtons.oneFingerIsOnScreen_butNotOnFlyButton )
             main_script.Flybutton_QND_disable ();
 
-        if ( main_script.myButtons.oneFingerIsOnFlyButton == isTrue && !main_script.myButtons.oneFingerIsOnScreen_butNotOnFlyButton  &&  !main_script.flyButtonPressed_QND ) 
+        if ( main_script.myButtons.oneFingerIsOnFlyButton && !main_script.myButtons.oneFingerIsOnScreen_butNotOnFlyButton  &&  !main_script.flyButtonPressed_QND ) 
         {
                                 main_script.myButtons.fingerId_ofCurrentFlyUpwardButtonTouch = fingerId_ofReportedTouchOnFlyButton;
                                 main_script.Flybutton_QND_enable ();
@@ -58,10 +57,10 @@ public class Button_flyUpwardIngame : MyButton
 
 
                 
-        if ( !main_script.myButtons.oneFingerIsOnFlyButton  &&  main_script.myButtons.oneFingerIsOnScreen_butNotOnFlyButton == isTrue )
+        if ( !main_script.myButtons.oneFingerIsOnFlyButton  &&  main_script.myButtons.oneFingerIsOnScreen_butNotOnFlyButton )
             main_script.Flybutton_QND_disable ();
 
-        if ( main_script.myButtons.oneFingerIsOnFlyButton == isTrue  &&  main_script.myButtons.oneFingerIsOnScreen_butNotOnFlyButton == isTrue  &&  !main_script.flyButtonPressed_QND ) 
+        if ( main_script.myButtons.oneFingerIsOnFlyButton  &&  main_script.myButtons.oneFingerIsOnScreen_butNotOnFlyButton  &&  !main_script.flyButtonPressed_QND ) 
         {
                                 main_script.myButtons.fingerId_ofCurrentFlyUpwardButtonTouch = fingerId_ofReportedTouchOnFlyButton;
                                 main_script.Flybutton_QND_enable ();

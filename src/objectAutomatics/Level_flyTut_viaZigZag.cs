@@ -91,12 +91,11 @@ public class Level_flyTut_viaZigZag : Level {
 	
 	
 	void ForceFlyingUpwardForSomeTimeAfterFlybuttonIsTouched(int passedHorizPixelsSinceLevelstart){
-		bool ja = true;
 		if (passedHorizPixelsSinceLevelstart < 2000 + currentShiftToRightOfFirstObstacle_dueToDidactics){
-			if (main_script.playerBirdFliesUpward == ja & !main_script.playerBirdFliesUpward_previousHorizPixel)
+			if (main_script.playerBirdFliesUpward & !main_script.playerBirdFliesUpward_previousHorizPixel)
 					horizPixel_whereTapOfPlayerOnFlybuttonBeganToTouch = passedHorizPixelsSinceLevelstart;
 			
-			if (passedHorizPixelsSinceLevelstart < horizPixel_whereTapOfPlayerOnFlybuttonBeganToTouch + horizPixelSpan_markingForcedFlyingUpwardsAfterFingerTouchesButton & main_script.playerAbilities.flying == ja)
+			if (passedHorizPixelsSinceLevelstart < horizPixel_whereTapOfPlayerOnFlybuttonBeganToTouch + horizPixelSpan_markingForcedFlyingUpwardsAfterFingerTouchesButton & main_script.playerAbilities.flying)
 					main_script.forceFlyUpwards = true;
 					else main_script.forceFlyUpwards = false;
 			}

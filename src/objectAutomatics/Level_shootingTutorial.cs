@@ -155,7 +155,6 @@ public class Level_shootingTutorial : Level {
 
 	
 	void SlowDownForShootingTutorial_thenSpeedUpAgain(int passedHorizPixelsSinceLevelstart){
-		bool ja = true;
 
 		if (main_script.stage.followerBirdsMagazine.Get_NumberOfActiveBirds() > 0 & !shootingSlowdownTutorialHasStarted & !shootingSlowdownTutorialIsCompletelyFinished){
 			shootingSlowdownTutorialHasStarted = true;
@@ -201,7 +200,7 @@ public class Level_shootingTutorial : Level {
 			}
 		
 		//starting // waiting for shooterbirds to fire
-		if (featherCompound_hasBeenFired_duringStandstillMoment == true & slowDownCameToStandstill == ja){			
+		if (featherCompound_hasBeenFired_duringStandstillMoment == true & slowDownCameToStandstill){			
 			main_script.stage.Set_uiTouchfingerOffscreen();
 			
 			slowDownCameToStandstill = false;
@@ -251,13 +250,12 @@ public class Level_shootingTutorial : Level {
 	
 	
 	void ShowUITouchfingerForShootingAfterFirstBirdballPickup_ifSlowdownTutorialWasAlreadyShown(int passedHorizPixelsSinceLevelstart){
-		bool ja = true;
-		if (shootingSlowdownTutorialIsCompletelyFinished == ja & passedHorizPixelsSinceLevelstart < 1000 & main_script.stage.followerBirdsMagazine.Get_NumberOfActiveBirds() > 0 & activeBirdsInPreviousHorizPixel == 0){
+		if (shootingSlowdownTutorialIsCompletelyFinished & passedHorizPixelsSinceLevelstart < 1000 & main_script.stage.followerBirdsMagazine.Get_NumberOfActiveBirds() > 0 & activeBirdsInPreviousHorizPixel == 0){
 			main_script.stage.Set_uiTouchfingerToLeftScreenside();
 			main_script.playerAbilities.shooting = true;
 			}
 			
-		if (shootingSlowdownTutorialIsCompletelyFinished == ja & main_script.playerAbilities.shooting == ja & main_script.stage.bulletTriggerIsTouched_andSomeBulletsAreLeft == ja)
+		if (shootingSlowdownTutorialIsCompletelyFinished & main_script.playerAbilities.shooting & main_script.stage.bulletTriggerIsTouched_andSomeBulletsAreLeft)
 			main_script.stage.Set_uiTouchfingerOffscreen();
 		
 		activeBirdsInPreviousHorizPixel = main_script.stage.followerBirdsMagazine.Get_NumberOfActiveBirds();

@@ -36,12 +36,11 @@ public class Button_backFromUIpromt : MyButton {
 	}
 	//--- Inherited from MyButton, called on touch lift ---
 	public override void PerformOnSingleTouchLiftAction(Vector2 swipeDistance_fromTouchDown_toLift) {
-		bool TRUE = true;
 		if(	MyMath.Abs(swipeDistance_fromTouchDown_toLift.x)
 		   < main_script.ui_screens.maxAllowedSwipeDistance_forButtonsInSwipeableViews_thatReactOnLiftInsteadOfTouchDown.x
 		   && MyMath.Abs(swipeDistance_fromTouchDown_toLift.y)
 		   < main_script.ui_screens.maxAllowedSwipeDistance_forButtonsInSwipeableViews_thatReactOnLiftInsteadOfTouchDown.y
-		   && Main_Script_LandeVel.prepareForMobileBuild == TRUE
+		   && Main_Script_LandeVel.prepareForMobileBuild
 		   && UI_promt.increments_sincePromptOpened
 		   > UI_promt.increments_afterWhichButtonsBecomeInteractable
 		) {

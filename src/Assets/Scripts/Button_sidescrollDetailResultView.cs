@@ -31,7 +31,6 @@ public class Button_sidescrollDetailResultView : MyButton
 
 	public override void PerformOnClickAction(int fingerId_ofReportedTouch)
 	{
-		bool isTrue = true;
 		if(main_script.successiveFupdatesWhereExactlyOneFingerTouchedScreen == 1)
 		{
 			xPosWhereTouchHappened_atPreviousCall = posWhereTouchHappened.x;
@@ -59,7 +58,7 @@ public class Button_sidescrollDetailResultView : MyButton
 			sidescrollSpeed_floatSmoother.FillInAFloat(squareOf_xDiffToLastFupdate_keepingNonSquaredSign);
 			
 			
-			if( touchSlowsDownSpeed == isTrue
+			if( touchSlowsDownSpeed
 			   && Mathf.Abs(main_script.currentDetailResultViewSidescrollSpeed_mechanics.GetVelocity())
 			   < Mathf.Abs(-sidescrollSpeed_floatSmoother.GetSmoothedValue() * swipeIntensity))
 			{

@@ -42,7 +42,6 @@ public class Button_sidescrollLeveloverview : MyButton
 
 	public override void PerformOnClickAction(int fingerId_ofReportedTouch)
 	{
-		bool isTrue = true;
 		if(main_script.successiveFupdatesWhereExactlyOneFingerTouchedScreen == 1)
 		{
 			xPosWhereTouchHappened_atPreviousCall = posWhereTouchHappened.x;
@@ -77,7 +76,7 @@ public class Button_sidescrollLeveloverview : MyButton
 			sidescrollSpeed_floatSmoother.FillInAFloat(squareOf_xDiffToLastFupdate_keepingNonSquaredSign);
 
 			
-			if( touchSlowsDownSpeed == isTrue
+			if( touchSlowsDownSpeed
 			   && Mathf.Abs(main_script.currentLeveloverviewSidescrollSpeed_mechanics.GetVelocity())
 			   < Mathf.Abs(-sidescrollSpeed_floatSmoother.GetSmoothedValue() * swipeIntensity))
 			{

@@ -64,10 +64,9 @@ public class Button_signIn_toAchievementsAndLeaderboards : MyButton
 	
 	public override void PerformOnSingleTouchLiftAction(Vector2 swipeDistance_fromTouchDown_toLift)
 	{
-		bool isTrue = true;
 		if( MyMath.Abs(swipeDistance_fromTouchDown_toLift.x) < main_script.ui_screens.maxAllowedSwipeDistance_forButtonsInSwipeableViews_thatReactOnLiftInsteadOfTouchDown.x
 		   & MyMath.Abs(swipeDistance_fromTouchDown_toLift.y) < main_script.ui_screens.maxAllowedSwipeDistance_forButtonsInSwipeableViews_thatReactOnLiftInsteadOfTouchDown.y
-		   & Main_Script_LandeVel.prepareForMobileBuild == isTrue)
+		   & Main_Script_LandeVel.prepareForMobileBuild)
 		{
 			main_script.achievementsAndLeaderboards.SignIn();
 		}

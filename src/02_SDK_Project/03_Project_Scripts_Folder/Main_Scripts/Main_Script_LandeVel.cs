@@ -883,8 +883,7 @@ public class Main_Script_LandeVel : MonoBehaviour {
 
     public void ProceedOneHorizPixel() { 
     
-    	bool tr = true;
-    	if ((((Input.GetAxis("Jump")>0f && prepareForMobileBuild == false) || (flyButtonPressed_QND == tr)) && playerAbilities.flying == tr) ||  forceFlyUpwards == tr)  		
+    	if ((((Input.GetAxis("Jump")>0f && prepareForMobileBuild == false) || (flyButtonPressed_QND)) && playerAbilities.flying) ||  forceFlyUpwards)  		
     	{          	
     		if (passedHorizPixelsSinceLevelstart > UI_gameOver.horizPixel_whereGameOverHappened + UI_gameOver.horizPixels_afterContinueAfterGamover_afterWhichForceFlyHorizontal_canBeOverridenByFlyTouch) {
         		UI_gameOver.horizPixel_whereGameOverHappened = - UI_gameOver.maxHorizPixels_toForceFlyHorizontal_afterContinueViaVideo - UI_gameOver.maxHorizPixels_toForceFlyHorizontal_afterContinueViaVideo;
@@ -911,7 +910,7 @@ public class Main_Script_LandeVel : MonoBehaviour {
 			playerBirdFliesUpward_previousHorizPixel = playerBirdFliesUpward;
 
 			
-    		if (((( Input.GetAxis("Jump")>0f && prepareForMobileBuild==false || (flyButtonPressed_QND == tr) )&& playerAbilities.flying == tr) ) || forceFlyUpwards == tr)
+    		if (((( Input.GetAxis("Jump")>0f && prepareForMobileBuild==false || (flyButtonPressed_QND) )&& playerAbilities.flying) ) || forceFlyUpwards)
     		{
     				
     				CalculateCappedPlayerUpwardForce();
@@ -919,7 +918,7 @@ public class Main_Script_LandeVel : MonoBehaviour {
     				yPixel_analog_diff_during_current_pixeldraw = yPixel_analog_diff_during_current_pixeldraw + capped_player_upward_force;
 
 
-    				playerBirdFliesUpward = tr;
+    				playerBirdFliesUpward = true;
     		}
     		else {
     			playerBirdFliesUpward = false;
@@ -1366,19 +1365,18 @@ public class Main_Script_LandeVel : MonoBehaviour {
 	
 	
 	private void IncrementInvincibilityCounterAndBlinkeffect() {
-    	bool tr = true;
 
     	horizPixelsPassedSinceInvincibilityStarted = (horizPixelsPassedSinceInvincibilityStarted +1);
 
 
     	if (horizPixelsPassedSinceInvincibilityStarted < horizPixelsThatInvinibilityEndures) {
-    		playerIsInvincible = tr;
+    		playerIsInvincible = true;
     		DoBlinkeffectOfPlayerbird();
     	} else {
     		playerIsInvincible = false;
     	}
 
-    	if (playerIsInvincible_atPreviousPixel == tr && playerIsInvincible == false) {
+    	if (playerIsInvincible_atPreviousPixel && playerIsInvincible == false) {
     		invincibilityBlinkEffect_callReducer.ResetCallcountToZero();
     		current_color_ofBird = stage.levels.levelpackArray[stage.skySkin_currentlyDisplayedInLevelOverview_expressedAsLevelpackIndexes].birdSkinColors_array[stage.birdSkins.currentlyActiveBirdSkinIndex].playerBird_tint;
       		stage.SetPlayerbirdColor(current_color_ofBird);
@@ -1604,11 +1602,9 @@ public class Main_Script_LandeVel : MonoBehaviour {
 
 
 
-	const bool tr = true;
-	const bool fls = false;
 
 	private void SafetyResetButtons_duringNoTouchPhases() {
-		if (currentTouchCount == 0 && prepareForMobileBuild == tr) {
+		if (currentTouchCount == 0 && prepareForMobileBuild) {
 			
 			Flybutton_QND_disable();
 			Shootbutton_QND_disable();
@@ -1816,14 +1812,14 @@ public class Main_Script_LandeVel : MonoBehaviour {
 			if (successiveFupdatesWhereExactlyOneFingerTouchedScreen_atPreviousCall == 0) {
 				if (previousTouchCount == 0) {
 					
-					currentTouch_isASingleTouch_andSucceededANoTouch_notAMultiTouch = tr;
+					currentTouch_isASingleTouch_andSucceededANoTouch_notAMultiTouch = true;
 
 					posOnScreen_whereCurrentNoTouchSucceedingSingleTouch_touchedDown = Get_screenPosNormedTo_leftToRight_is0to1(Input.GetTouch(0));
 					posOnScreen_whereCurrentNoTouchSucceedingSingleTouch_isAtTheMoment = posOnScreen_whereCurrentNoTouchSucceedingSingleTouch_touchedDown;
 
 				}
 				else {
-					currentTouch_isASingleTouch_andSucceededANoTouch_notAMultiTouch = fls;
+					currentTouch_isASingleTouch_andSucceededANoTouch_notAMultiTouch = false;
 				}	
 			}
 			else {
@@ -2167,7 +2163,7 @@ public class Main_Script_LandeVel : MonoBehaviour {
 							dateTime_whenQuickRestartViaSwipe_wasUsedTheLastTime = System.DateTime.Now;
 							gd.dtq = dateTime_whenQuickRestartViaSwipe_wasUsedTheLastTime.ToBinary();
 
-							quickRestartViaSwipe_hasBeenUsed_sinceApplaunch = tr;
+							quickRestartViaSwipe_hasBeenUsed_sinceApplaunch = true;
 							stage.SetAllFlyingObjectsToLevelStart();
 							StartLevel();
 					}

@@ -60,12 +60,11 @@ public class Button_logout_from_fb :MyButton
 
 	public override void PerformOnSingleTouchLiftAction (Vector2 swipeDistance_fromTouchDown_toLift)
 	{
-		bool buttonIsActiveAndLiftRight = true;
 		if (MyMath.Abs(swipeDistance_fromTouchDown_toLift.x) < 
 			main_script.ui_screens.maxAllowedSwipeDistance_forButtonsInSwipeableViews_thatReactOnLiftInsteadOfTouchDown.x &&
 			MyMath.Abs(swipeDistance_fromTouchDown_toLift.y) < 
 			main_script.ui_screens.maxAllowedSwipeDistance_forButtonsInSwipeableViews_thatReactOnLiftInsteadOfTouchDown.y &&
-			Main_Script_LandeVel.prepareForMobileBuild == buttonIsActiveAndLiftRight &&
+			Main_Script_LandeVel.prepareForMobileBuild &&
 			textContent != buttonText_forProcessingAfterLogout)
 		{
 			main_script.ui_screens.Click_button_logout_from_fb ();

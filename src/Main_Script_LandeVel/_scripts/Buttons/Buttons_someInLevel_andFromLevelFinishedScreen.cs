@@ -217,13 +217,12 @@ public class Button_interuptGameForWhiteBallExplosionExplanation :MyButton
 	public override void PerformOnClickAction (int fingerId_ofReportedTouch)
 	{
 		bool noTouch_tothisButton_thisFrame;
-		bool buttonIsActiveAndLiftRightDecided = true;
 
 		noTouch_tothisButton_thisFrame = 
 			(main_script.currentTouchCount == main_script.previousTouchCount);
 
 		if ((!noTouch_tothisButton_thisFrame && 
-			Main_Script_LandeVel.prepareForMobileBuild == buttonIsActiveAndLiftRightDecided)
+			Main_Script_LandeVel.prepareForMobileBuild)
 			||
 			!Main_Script_LandeVel.prepareForMobileBuild
 		)
@@ -288,13 +287,12 @@ public class Button_invite_fbFriends_fromEarnCoins :MyButton
 
 	public override void PerformOnSingleTouchLiftAction (Vector2 swipeDistance_fromTouchDown_toLift)
 	{
-		bool buttonIsActiveAndLiftRight = true;
 
 		if (MyMath.Abs(swipeDistance_fromTouchDown_toLift.x) < 
 			main_script.ui_screens.maxAllowedSwipeDistance_forButtonsInSwipeableViews_thatReactOnLiftInsteadOfTouchDown.x &&
 			MyMath.Abs(swipeDistance_fromTouchDown_toLift.y) < 
 			main_script.ui_screens.maxAllowedSwipeDistance_forButtonsInSwipeableViews_thatReactOnLiftInsteadOfTouchDown.y &&
-			Main_Script_LandeVel.prepareForMobileBuild == buttonIsActiveAndLiftRight)
+			Main_Script_LandeVel.prepareForMobileBuild)
 		{
 
 			main_script.ui_screens.Click_button_invite_fbFriends_fromEarnCoins ();
@@ -395,13 +393,12 @@ public class Button_invite_fbFriends_fromLeveloverview_touchAreaAssist :MyButton
 
 	public override void PerformOnSingleTouchLiftAction (Vector2 swipeDistance_fromTouchDown_toLift)
 	{
-		bool buttonIsActiveAndLiftRight = true;
 
 		if (MyMath.Abs(swipeDistance_fromTouchDown_toLift.x) < 
 			main_script.ui_screens.maxAllowedSwipeDistance_forButtonsInSwipeableViews_thatReactOnLiftInsteadOfTouchDown.x &&
 			MyMath.Abs(swipeDistance_fromTouchDown_toLift.y) < 
 			main_script.ui_screens.maxAllowedSwipeDistance_forButtonsInSwipeableViews_thatReactOnLiftInsteadOfTouchDown.y &&
-			Main_Script_LandeVel.prepareForMobileBuild == buttonIsActiveAndLiftRight)
+			Main_Script_LandeVel.prepareForMobileBuild)
 		{
 
 			main_script.ui_screens.Click_button_invite_fbFriends_fromLeveloverview ();
@@ -490,13 +487,12 @@ public class Button_inviteFBFriends_fromLevelFinishedScreen :MyButton
 
 	public override void PerformOnSingleTouchLiftAction (Vector2 swipeDistance_fromTouchDown_toLift)
 	{
-		bool buttonIsActiveAndLiftRight = true;
 
 		if (MyMath.Abs(swipeDistance_fromTouchDown_toLift.x) < 
 			main_script.ui_screens.maxAllowedSwipeDistance_forButtonsInSwipeableViews_thatReactOnLiftInsteadOfTouchDown.x &&
 			MyMath.Abs(swipeDistance_fromTouchDown_toLift.y) < 
 			main_script.ui_screens.maxAllowedSwipeDistance_forButtonsInSwipeableViews_thatReactOnLiftInsteadOfTouchDown.y &&
-			Main_Script_LandeVel.prepareForMobileBuild == buttonIsActiveAndLiftRight)
+			Main_Script_LandeVel.prepareForMobileBuild)
 		{
 			main_script.ui_promt.Open (45);
 			main_script.ui_promt.Setup_pageLayoutForStandardMessageWithBackButton (
@@ -565,13 +561,12 @@ public class Button_likeOnFacebook :MyButton
 
 	public override void PerformOnSingleTouchLiftAction (Vector2 swipeDistance_fromTouchDown_toLift)
 	{
-		bool buttonIsActiveAndLiftRight = true;
 
 		if (MyMath.Abs(swipeDistance_fromTouchDown_toLift.x) < 
 			main_script.ui_screens.maxAllowedSwipeDistance_forButtonsInSwipeableViews_thatReactOnLiftInsteadOfTouchDown.x &&
 			MyMath.Abs(swipeDistance_fromTouchDown_toLift.y) < 
 			main_script.ui_screens.maxAllowedSwipeDistance_forButtonsInSwipeableViews_thatReactOnLiftInsteadOfTouchDown.y &&
-			Main_Script_LandeVel.prepareForMobileBuild == buttonIsActiveAndLiftRight)
+			Main_Script_LandeVel.prepareForMobileBuild)
 		{
 			Open_likeOnFacebook ();
 

@@ -41,11 +41,10 @@ public override void PerformOnClickAction(int fingerId_ofReportedTouch)
 	
 public override void PerformOnSingleTouchLiftAction(Vector2 swipeDistance_fromTouchDown_toLift)
 	{
-	bool MUST_BE_TRUE = true;
 	
 	if (MyMath.Abs(swipeDistance_fromTouchDown_toLift.x) < main_script.ui_screens.maxAllowedSwipeDistance_forButtonsInSwipeableViews_thatReactOnLiftInsteadOfTouchDown.x
 	&& MyMath.Abs(swipeDistance_fromTouchDown_toLift.y) < main_script.ui_screens.maxAllowedSwipeDistance_forButtonsInSwipeableViews_thatReactOnLiftInsteadOfTouchDown.y
-	&& Main_Script_LandeVel.prepareForMobileBuild == MUST_BE_TRUE)
+	&& Main_Script_LandeVel.prepareForMobileBuild)
 		Application.OpenURL(url_ofPrivacyPolicy);
 	}
 	
@@ -94,11 +93,10 @@ public override void PerformOnClickAction(int fingerId_ofReportedTouch)
 	
 public override void PerformOnSingleTouchLiftAction(Vector2 swipeDistance_fromTouchDown_toLift)
 	{
-	bool MUST_BE_TRUE = true;
 	
 	if (MyMath.Abs(swipeDistance_fromTouchDown_toLift.x) < main_script.ui_screens.maxAllowedSwipeDistance_forButtonsInSwipeableViews_thatReactOnLiftInsteadOfTouchDown.x
 	&& MyMath.Abs(swipeDistance_fromTouchDown_toLift.y) < main_script.ui_screens.maxAllowedSwipeDistance_forButtonsInSwipeableViews_thatReactOnLiftInsteadOfTouchDown.y
-	&& Main_Script_LandeVel.prepareForMobileBuild == MUST_BE_TRUE)
+	&& Main_Script_LandeVel.prepareForMobileBuild)
 		{
 		}
 	}
@@ -148,11 +146,10 @@ public override void PerformOnClickAction(int fingerId_ofReportedTouch)
 	
 public override void PerformOnSingleTouchLiftAction(Vector2 swipeDistance_fromTouchDown_toLift)
 	{
-	bool MUST_BE_TRUE = true;
 	
 	if (MyMath.Abs(swipeDistance_fromTouchDown_toLift.x) < main_script.ui_screens.maxAllowedSwipeDistance_forButtonsInSwipeableViews_thatReactOnLiftInsteadOfTouchDown.x
 	&& MyMath.Abs(swipeDistance_fromTouchDown_toLift.y) < main_script.ui_screens.maxAllowedSwipeDistance_forButtonsInSwipeableViews_thatReactOnLiftInsteadOfTouchDown.y
-	&& Main_Script_LandeVel.prepareForMobileBuild == MUST_BE_TRUE)
+	&& Main_Script_LandeVel.prepareForMobileBuild)
 		{
 		}
 	}
@@ -242,11 +239,10 @@ public override void PerformOnClickAction(int fingerId_ofReportedTouch)
 public override void PerformOnSingleTouchLiftAction(Vector2 swipeDistance_fromTouchDown_toLift)
 	{
 	
-	bool MUST_BE_TRUE = true;
 	
 	if (MyMath.Abs(swipeDistance_fromTouchDown_toLift.x) < main_script.ui_screens.maxAllowedSwipeDistance_forButtonsInSwipeableViews_thatReactOnLiftInsteadOfTouchDown.x
 	&& MyMath.Abs(swipeDistance_fromTouchDown_toLift.y) < main_script.ui_screens.maxAllowedSwipeDistance_forButtonsInSwipeableViews_thatReactOnLiftInsteadOfTouchDown.y
-	&& Main_Script_LandeVel.prepareForMobileBuild == MUST_BE_TRUE)
+	&& Main_Script_LandeVel.prepareForMobileBuild)
 		Open_storesRateScreen();
 
 	}
@@ -393,11 +389,10 @@ public override void PerformOnClickAction(int fingerId_ofReportedTouch)
 	
 public override void PerformOnSingleTouchLiftAction(Vector2 swipeDistance_fromTouchDown_toLift)
 	{
-	bool MUST_BE_TRUE = true;
 	
 	if (MyMath.Abs(swipeDistance_fromTouchDown_toLift.x) < main_script.ui_screens.maxAllowedSwipeDistance_forButtonsInSwipeableViews_thatReactOnLiftInsteadOfTouchDown.x
 	&& MyMath.Abs(swipeDistance_fromTouchDown_toLift.y) < main_script.ui_screens.maxAllowedSwipeDistance_forButtonsInSwipeableViews_thatReactOnLiftInsteadOfTouchDown.y
-	&& Main_Script_LandeVel.prepareForMobileBuild == MUST_BE_TRUE)
+	&& Main_Script_LandeVel.prepareForMobileBuild)
 		main_script.ui_screens.Click_button_replayLevelFromDetailResultView();
 
 	}	
@@ -477,11 +472,10 @@ public override void PerformOnClickAction(int fingerId_ofReportedTouch)
 public override void PerformOnSingleTouchLiftAction(Vector2 swipeDistance_fromTouchDown_toLift)
 	{
 
-	bool MUST_BE_TRUE = true;
 	
 	if (MyMath.Abs(swipeDistance_fromTouchDown_toLift.x) < main_script.ui_screens.maxAllowedSwipeDistance_forButtonsInSwipeableViews_thatReactOnLiftInsteadOfTouchDown.x
 	&& MyMath.Abs(swipeDistance_fromTouchDown_toLift.y) < main_script.ui_screens.maxAllowedSwipeDistance_forButtonsInSwipeableViews_thatReactOnLiftInsteadOfTouchDown.y
-	&& Main_Script_LandeVel.prepareForMobileBuild == MUST_BE_TRUE)
+	&& Main_Script_LandeVel.prepareForMobileBuild)
 		main_script.ui_screens.Click_button_replayLevelFromLevelFinishedScreen();
 		
 	}
@@ -538,11 +532,10 @@ public override void PerformOnClickAction(int fingerId_ofReportedTouch)
 	
 public override void PerformOnSingleTouchLiftAction(Vector2 swipeDistance_fromTouchDown_toLift)
 	{
-	bool MUST_BE_TRUE = true;
 	
 	if (MyMath.Abs(swipeDistance_fromTouchDown_toLift.x) < main_script.ui_screens.maxAllowedSwipeDistance_forButtonsInSwipeableViews_thatReactOnLiftInsteadOfTouchDown.x
 	&& MyMath.Abs(swipeDistance_fromTouchDown_toLift.y) < main_script.ui_screens.maxAllowedSwipeDistance_forButtonsInSwipeableViews_thatReactOnLiftInsteadOfTouchDown.y
-	&& Main_Script_LandeVel.prepareForMobileBuild == MUST_BE_TRUE
+	&& Main_Script_LandeVel.prepareForMobileBuild
 	&& !main_script.myButtons.pauseButtonIsTouchedDuringThis_buttonCheckCycle)
 		main_script.ui_screens.Click_button_RestartLevel();
 
@@ -589,11 +582,10 @@ public override void PerformOnClickAction(int fingerId_ofReportedTouch)
 	
 public override void PerformOnSingleTouchLiftAction(Vector2 swipeDistance_fromTouchDown_toLift)
 	{
-	bool MUST_BE_TRUE = true;
 	
 	if (MyMath.Abs(swipeDistance_fromTouchDown_toLift.x) < main_script.ui_screens.maxAllowedSwipeDistance_forButtonsInSwipeableViews_thatReactOnLiftInsteadOfTouchDown.x
 	&& MyMath.Abs(swipeDistance_fromTouchDown_toLift.y) < main_script.ui_screens.maxAllowedSwipeDistance_forButtonsInSwipeableViews_thatReactOnLiftInsteadOfTouchDown.y
-	&& Main_Script_LandeVel.prepareForMobileBuild == MUST_BE_TRUE)
+	&& Main_Script_LandeVel.prepareForMobileBuild)
 	{
 	main_script.iap_handler.Restore_purchases();
 	}

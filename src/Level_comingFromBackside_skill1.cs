@@ -6,9 +6,9 @@ public class Level_comingFromBackside_skill1 : Level {
 	
 	float speedFactor = 14.4f;
 	
-	int xPixelDistance_ballToBall = (int)350;
+	int xPixelDistance_ballToBall = 350;
 	
-	int xPixelDistanceAlreadyTravelledAtSpawnSet = (int)330;
+	int xPixelDistanceAlreadyTravelledAtSpawnSet = 330;
 	
 	
 	

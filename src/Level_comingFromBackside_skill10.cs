@@ -6,7 +6,7 @@ public class Level_comingFromBackside_skill10 : Level {
 	
 	float speedFactor = 12f;
 	
-	int xPixelDistance_ballToBall = (int)220;
+	int xPixelDistance_ballToBall = 220;
 	
 	int xPixelDistanceAlreadyTravelledAtSpawnSet;
 	

@@ -154,7 +154,7 @@ public class CondensStripeMeshLine : MonoBehaviour
                     (int_to_float_1multiplier * (_horizPixel_shifted - given_current_pixel_horizontal)) / (int_to_float_1multiplier * horizPixelSpanOfTheCondensStripe);
 
                 distance_centerOfMainCloudTrail_toCenterOfUpperCondensStripe = currentProcentualProgress_fromMainCloudtrailAttachPoint_toHunter * 
-                    2 * wingspanArray[(int)main_script.LoopArrayIndex(_horizPixel, pixel_per_horizon)] / 2;
+                    2 * wingspanArray[main_script.LoopArrayIndex(_horizPixel, pixel_per_horizon)] / 2;
                 distance_centerOfCondensstripe_toUpperShore = (1 - currentProcentualProgress_fromMainCloudtrailAttachPoint_toHunter) * 0.5f * maxStripeWidth;
 
                 if (isUpperStripe_notLowerStripe)
@@ -183,7 +183,7 @@ public class CondensStripeMeshLine : MonoBehaviour
 
                 upperVtexLocalPos = lowerVtexLocalPos * (distance_centerOfMainCloudtrail_toUpperShore / distance_centerOfMainCloudtrail_toLowerShore);
 
-                Calculate_pointWhereTheTwoCondensTrailMeshesDontIntersectAnymore(2 * wingspanArray[(int)main_script.LoopArrayIndex(_horizPixel, pixel_per_horizon)]);
+                Calculate_pointWhereTheTwoCondensTrailMeshesDontIntersectAnymore(2 * wingspanArray[main_script.LoopArrayIndex(_horizPixel, pixel_per_horizon)]);
 
                 if (currentProcentualProgress_fromMainCloudtrailAttachPoint_toHunter < procentualProgress_fromMainCloudtrailAttachPoint_toHunter_whereTheTwoCondensTrailMeshesDontIntersectAnymore)
                 {

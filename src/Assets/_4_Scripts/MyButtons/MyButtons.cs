@@ -542,12 +542,12 @@ public class MyButtons : MonoBehaviour
 
     public void Set_TextMeshs_fontSize(int newFontSize, Buttons concernedButton)
 	{
-		button_array [(int)concernedButton].Set_TextMeshs_fontSize ((int)newFontSize);
+		button_array [(int)concernedButton].Set_TextMeshs_fontSize (newFontSize);
 	}
 
     public void Set_2ndTextMeshs_fontSize(int newFontSize, Buttons concernedButton)
     {
-        button_array[(int)concernedButton].Set_2ndTextMeshs_fontSize((int)newFontSize);
+        button_array[(int)concernedButton].Set_2ndTextMeshs_fontSize(newFontSize);
     }
 
     public void Set_2ndTextMeshs_relXPos(float newRelXPos, Buttons concernedButton)

@@ -35,8 +35,7 @@ public class Line {
     }
     public void CalculateM_fromAngleRad(float given_angleRad) {
         m = MyMath.Tan_unallowedFillInIsHandled(given_angleRad);
-        angleRad = given_angleRad;
-        angleRadHasBeenSetOrCalculated = true;
+        SetAngleRad(given_angleRad);
     }
     public void CalculateM_fromAngleDeg(float given_angleDeg) {
         CalculateM_fromAngleRad(given_angleDeg * deg_to_rad_multiplier);

@@ -61,6 +61,22 @@ public class OptionsSocialSharingTests
 	}
 
 	[Fact]
+	public void InGameScreenshot_withWritePermission_sharesItsFileAsAContentAddress_thatTheOtherAppMayRead()
+	{
+		string data = TestData.NewFolder();
+		GameRun run = TestData.StartedGame(data);
+		AndroidPermissionsManager.standIn_grantedPermissions.Add(FotoSharer.writePermission_nameString);
+		run.Play("tap 0.5 0.05\nwait 150\ntap 0.1 0.52\nwait 60");
+		run.End();
+
+		string stream = Assert.Single(run.lines, line => line.Contains("putExtra(\"android.intent.extra.STREAM\""));
+		Assert.Contains("androidx.core.content.FileProvider.getUriForFile(com.unity3d.player.UnityPlayer.currentActivity, \"com.example.sunbirds.fotosharer\", java.io.File(\"" + Path.Combine(data, "sunbirds_ig.png") + "\"))", stream);
+		Assert.Contains(run.lines, line => line.EndsWith("android android.content.Intent.addFlags(1)"));
+		Assert.Contains(run.lines, line => line.EndsWith("currentActivity.startActivity(android.content.Intent)"));
+		Assert.Empty(UnityEngine.StandIn.caughtExceptions);
+	}
+
+	[Fact]
 	public void LevelFinished_afterSignIn_reportsTheLevelsScores_andTheAchievementsTheCodeDecides()
 	{
 		GameRun run = TestData.StartedGame();

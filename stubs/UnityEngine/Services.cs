@@ -77,10 +77,11 @@ namespace UnityEngine
 	// object give this object back for the Intent's own builder calls, else a new recording object.
 	public class AndroidJavaObject
 	{
-		static readonly Dictionary<string, string> knownConstants = new Dictionary<string, string> {
+		static readonly Dictionary<string, object> knownConstants = new Dictionary<string, object> {
 			{ "android.content.Intent.ACTION_SEND", "android.intent.action.SEND" },
 			{ "android.content.Intent.EXTRA_STREAM", "android.intent.extra.STREAM" },
 			{ "android.content.Intent.EXTRA_TEXT", "android.intent.extra.TEXT" },
+			{ "android.content.Intent.FLAG_GRANT_READ_URI_PERMISSION", 1 },
 		};
 
 		internal readonly string standIn_className;
@@ -106,7 +107,8 @@ namespace UnityEngine
 		public T GetStatic<T> (string fieldName)
 		{
 			string constant = standIn_className + "." + fieldName;
-			if (typeof (T) == typeof (string)) return (T)(object)(knownConstants.TryGetValue (constant, out string value) ? value : constant);
+			if (knownConstants.TryGetValue (constant, out object value)) return (T)value;
+			if (typeof (T) == typeof (string)) return (T)(object)constant;
 			if (typeof (T) == typeof (AndroidJavaObject)) return (T)(object)new AndroidJavaObject (constant);
 			return default (T);
 		}

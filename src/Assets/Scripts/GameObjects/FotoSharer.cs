@@ -23,8 +23,13 @@ public class FotoSharer{
 		AndroidJavaObject intentObject = new AndroidJavaObject ("android.content.Intent");
 		intentObject.Call<AndroidJavaObject> ("setAction", intentClass.GetStatic<string> ("ACTION_SEND"));
 
-		AndroidJavaClass uriClass = new AndroidJavaClass ("android.net.Uri");
-		AndroidJavaObject uriObject = uriClass.CallStatic<AndroidJavaObject> ("parse", "file://" + filepathOfImage_storageDuring_requestPermissionProcess);
+		AndroidJavaClass unity = new AndroidJavaClass ("com.unity3d.player.UnityPlayer");
+		AndroidJavaObject currentActivity = unity.GetStatic<AndroidJavaObject> ("currentActivity");
+
+		// a content address of the FileProvider in Plugins/Android/FotoSharer.androidlib, readable by the app shared to (Android refuses file addresses)
+		AndroidJavaClass fileProviderClass = new AndroidJavaClass ("androidx.core.content.FileProvider");
+		AndroidJavaObject uriObject = fileProviderClass.CallStatic<AndroidJavaObject> ("getUriForFile", currentActivity, Main_Script_LandeVel.gp_appsReversedDomain + ".fotosharer", new AndroidJavaObject ("java.io.File", filepathOfImage_storageDuring_requestPermissionProcess));
+		intentObject.Call<AndroidJavaObject> ("addFlags", intentClass.GetStatic<int> ("FLAG_GRANT_READ_URI_PERMISSION"));
 
 		intentObject.Call<AndroidJavaObject> ("putExtra", intentClass.GetStatic<string> ("EXTRA_STREAM"), uriObject);
 		intentObject.Call<AndroidJavaObject> ("putExtra", intentClass.GetStatic<string> ("EXTRA_TEXT"), textToShare_storageDuring_requestPermissionProcess);
@@ -32,8 +37,6 @@ public class FotoSharer{
 		// Set the type
 		intentObject.Call<AndroidJavaObject> ("setType", "image/png");
 
-		AndroidJavaClass unity = new AndroidJavaClass ("com.unity3d.player.UnityPlayer");
-		AndroidJavaObject currentActivity = unity.GetStatic<AndroidJavaObject> ("currentActivity");
 		currentActivity.Call ("startActivity", intentObject);
 	}
 

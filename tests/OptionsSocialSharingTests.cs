@@ -7,6 +7,8 @@ using Xunit;
 public class OptionsSocialSharingTests
 {
 	const string openOptionsAndCredits = "tap 0.20 0.52\nwait 90";
+	// start the first level and take the screenshot during the flight
+	const string screenshotDuringTheFirstLevel = "tap 0.5 0.05\nwait 150\ntap 0.1 0.52\nwait 60";
 
 	[Fact]
 	public void SoundOption_tapped_turnsSoundOff_showsOFF_andTheNextStartLoadsIt()
@@ -43,8 +45,7 @@ public class OptionsSocialSharingTests
 	{
 		string data = TestData.NewFolder();
 		GameRun run = TestData.StartedGame(data);
-		// start the first level and take the screenshot during the flight
-		run.Play("tap 0.5 0.05\nwait 150\ntap 0.1 0.52\nwait 60");
+		run.Play(screenshotDuringTheFirstLevel);
 		run.End();
 
 		Assert.Equal(UIScreens.Type.pauseRunningGame, (UIScreens.Type)run.main.ui_screens.activeUIScreenIndex);
@@ -66,7 +67,7 @@ public class OptionsSocialSharingTests
 		string data = TestData.NewFolder();
 		GameRun run = TestData.StartedGame(data);
 		AndroidPermissionsManager.standIn_grantedPermissions.Add(FotoSharer.writePermission_nameString);
-		run.Play("tap 0.5 0.05\nwait 150\ntap 0.1 0.52\nwait 60");
+		run.Play(screenshotDuringTheFirstLevel);
 		run.End();
 
 		string stream = Assert.Single(run.lines, line => line.Contains("putExtra(\"android.intent.extra.STREAM\""));
